@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+namespace Landefen.PaymentsApi.Client.Wrappers
+{
+    /// <summary>
+    /// A fee refund amount together with its fee type. Only the amount can be set on construction.
+    /// </summary>
+    [DataContract]
+    public class FeeRefund
+    {
+        [DataMember(Name = "fee_refund_amount")]
+        public string FeeRefundAmount;
+
+        [DataMember(Name = "fee_type")]
+        public string FeeType;
+
+        public FeeRefund(string feeRefundAmount = null) => this.FeeRefundAmount = feeRefundAmount;
+
+        public string GetFeeRefundAmount() { 
+        	return this.FeeRefundAmount; 
+        }
+
+        public string GetFeeType() { 
+        	return this.FeeType; 
+        }
+        /// <summary>
+        /// The cast throws InvalidCastException unless the object implements
+        /// IEnumerator&lt;FeeRefund&gt;.
+        /// </summary>
+        public new IEnumerator<FeeRefund> GetEnumerator()
+        {
+            return (IEnumerator<FeeRefund>)this;
+        }
+    }
+}
