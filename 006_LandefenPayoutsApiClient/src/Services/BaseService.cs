@@ -8,6 +8,8 @@ using System.Collections.Generic;
 
 namespace Landefen.PayoutsApi.Client.Services
 {
+    using Client = Landefen.PayoutsApi.Client;
+
     public class BaseService
     {
         private static readonly ILog log = LogManager.GetLogger<BaseService>();
