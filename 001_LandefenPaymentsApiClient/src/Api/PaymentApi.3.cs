@@ -160,6 +160,117 @@ namespace Landefen.PaymentsApi.Client.Api
         }
 
         /// <summary>
+        /// Creates a payment for a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel"></param>
+        /// <param name="clientKey"></param>
+        /// <param name="product"></param>
+        /// <param name="timestamp"></param>
+        /// <param name="idempotentRequestKey"></param>
+        /// <param name="requestorType"></param>
+        /// <param name="requestor"></param>
+        /// <param name="ID_CUSTOMER"></param>
+        /// <param name="createPaymentRequest"></param>
+        /// <param name="xOPAYHeaders">(optional)</param>
+        /// <param name="traceId">(optional)</param>
+        /// <returns>ApiResponse of PaymentResponse</returns>
+        public ApiResponse<PaymentResponse> CreatePayment(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_CUSTOMER, CreatePaymentRequest createPaymentRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+             ApiResponse<PaymentResponse> localVarResponse = CreatePaymentWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_CUSTOMER, createPaymentRequest, xOPAYHeaders, traceId);
+             return localVarResponse;
+        }
+
+        /// <summary>
+        /// Creates a payment for a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel"></param>
+        /// <param name="clientKey"></param>
+        /// <param name="product"></param>
+        /// <param name="timestamp"></param>
+        /// <param name="idempotentRequestKey"></param>
+        /// <param name="requestorType"></param>
+        /// <param name="requestor"></param>
+        /// <param name="ID_CUSTOMER"></param>
+        /// <param name="createPaymentRequest"></param>
+        /// <param name="xOPAYHeaders">(optional)</param>
+        /// <param name="traceId">(optional)</param>
+        /// <returns>ApiResponse of PaymentResponse</returns>
+        public ApiResponse<PaymentResponse> CreatePaymentWithHttpInfo(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_CUSTOMER, CreatePaymentRequest createPaymentRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/payments";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (String.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling CreatePayment");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling CreatePayment");
+            }
+            else
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER));
+            }
+
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            if (createPaymentRequest != null && createPaymentRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(createPaymentRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = createPaymentRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.POST, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CreatePayment", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<PaymentResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (PaymentResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(PaymentResponse)));
+        }
+
+        /// <summary>
         /// Creates and updates payment.  Can only be used for a new payment, for an update (partial payment) or a reprocess.
         /// </summary>
         /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
@@ -300,53 +411,47 @@ namespace Landefen.PaymentsApi.Client.Api
         }
 
         /// <summary>
-        /// Creates and updates payment.  Can only be used for a new payment, for an update (partial payment) or a reprocess.
+        /// Deletes a payment.
         /// </summary>
         /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
         /// <param name="channel"></param>
         /// <param name="clientKey"></param>
         /// <param name="product"></param>
-        /// <param name="timestamp">Request timestamp.</param>
-        /// <param name="idempotentRequestKey">Idempotent Request Key #guid.</param>
-        /// <param name="requestorType">Requestor Indicator such ias ID_AGENT or ID_CUSTOMER.</param>
-        /// <param name="requestor">Requestor ID.  Agent number or Customer ID</param>
-        /// <param name="ID_PAYMENT">unique id of the payment</param>
-        /// <param name="ID_CUSTOMER">unique id of the customer for whom to get the payment</param>
-        /// <param name="updatePaymentRequest"></param>
-        /// <param name="xOPAYHeaders"> (optional)</param>
-        /// <param name="traceId">Universal request tracing id #guid (optional)</param>
-        /// <returns>Task of PaymentResponse</returns>
-        public async System.Threading.Tasks.Task<PaymentResponse> UpdatePaymentAsync(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, UpdatePaymentRequest updatePaymentRequest, string xOPAYHeaders = null, string traceId = null)
+        /// <param name="timestamp"></param>
+        /// <param name="idempotentRequestKey"></param>
+        /// <param name="requestorType"></param>
+        /// <param name="requestor"></param>
+        /// <param name="ID_PAYMENT"></param>
+        /// <param name="ID_CUSTOMER"></param>
+        /// <param name="deletePaymentRequest"></param>
+        /// <param name="xOPAYHeaders">(optional)</param>
+        /// <param name="traceId">(optional)</param>
+        /// <returns>ApiResponse of DeleteResponse</returns>
+        public ApiResponse<DeleteResponse> DeletePayment(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, DeletePaymentRequest deletePaymentRequest, string xOPAYHeaders = null, string traceId = null)
         {
-             // Only the deserialized body is returned. Use UpdatePaymentAsyncWithHttpInfo to read
-             // the status code and headers.
-             ApiResponse<PaymentResponse> localVarResponse = await UpdatePaymentAsyncWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, ID_CUSTOMER, updatePaymentRequest, xOPAYHeaders, traceId);
-             return localVarResponse.Data;
-
+             ApiResponse<DeleteResponse> localVarResponse = DeletePaymentWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, ID_CUSTOMER, deletePaymentRequest, xOPAYHeaders, traceId);
+             return localVarResponse;
         }
 
         /// <summary>
-        /// Creates and updates payment.  Can only be used for a new payment, for an update (partial payment) or a reprocess.
+        /// Deletes a payment.
         /// </summary>
         /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
         /// <param name="channel"></param>
         /// <param name="clientKey"></param>
         /// <param name="product"></param>
-        /// <param name="timestamp">Request timestamp.</param>
-        /// <param name="idempotentRequestKey">Idempotent Request Key #guid.</param>
-        /// <param name="requestorType">Requestor Indicator such ias ID_AGENT or ID_CUSTOMER.</param>
-        /// <param name="requestor">Requestor ID.  Agent number or Customer ID</param>
-        /// <param name="ID_PAYMENT">unique id of the payment</param>
-        /// <param name="ID_CUSTOMER">unique id of the customer for whom to get the payment</param>
-        /// <param name="updatePaymentRequest"></param>
-        /// <param name="xOPAYHeaders"> (optional)</param>
-        /// <param name="traceId">Universal request tracing id #guid (optional)</param>
-        /// <returns>Task of ApiResponse (PaymentResponse)</returns>
-        public async System.Threading.Tasks.Task<ApiResponse<PaymentResponse>> UpdatePaymentAsyncWithHttpInfo(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, UpdatePaymentRequest updatePaymentRequest, string xOPAYHeaders = null, string traceId = null)
+        /// <param name="timestamp"></param>
+        /// <param name="idempotentRequestKey"></param>
+        /// <param name="requestorType"></param>
+        /// <param name="requestor"></param>
+        /// <param name="ID_PAYMENT"></param>
+        /// <param name="ID_CUSTOMER"></param>
+        /// <param name="deletePaymentRequest"></param>
+        /// <param name="xOPAYHeaders">(optional)</param>
+        /// <param name="traceId">(optional)</param>
+        /// <returns>ApiResponse of DeleteResponse</returns>
+        public ApiResponse<DeleteResponse> DeletePaymentWithHttpInfo(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, DeletePaymentRequest deletePaymentRequest, string xOPAYHeaders = null, string traceId = null)
         {
-            
-            // The async update builds the same request as UpdatePaymentWithHttpInfo. The two
-            // copies must be changed together to keep sync and async behaviour the same.
             var localVarPath = "/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}";
             var localVarPathParams = new Dictionary<String, String>();
             var localVarQueryParams = new List<KeyValuePair<String, String>>();
@@ -354,15 +459,13 @@ namespace Landefen.PaymentsApi.Client.Api
             var localVarFormParams = new List<KeyValuePair<String, String>>();
             var localVarFileParams = new Dictionary<String, FileParameter>();
             Object localVarPostBody = null;
-            
-            
-            
+
             // to determine the Content-Type header
             String[] localVarHttpContentTypes = new String[] {
                 "application/json"
             };
             String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
-            
+
             // to determine the Accept header
             String[] localVarHttpHeaderAccepts = new String[] {
                 "application/json"
@@ -370,14 +473,12 @@ namespace Landefen.PaymentsApi.Client.Api
             String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
             if (localVarHttpHeaderAccept != null)
                 localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
-            
-            // A null or empty ID_PAYMENT is logged and rejected locally with ApiException 400
-            // before any request is made. The check comes after the Accept header is added, but
-            // nothing has been sent at that point.
+
+            // verify the required parameter 'ID_PAYMENT' is set
             if (String.IsNullOrEmpty(ID_PAYMENT))
             {
-                log.Error("Missing the required parameter ID_PAYMENT when calling UpdatePayment");
-                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling UpdatePayment");
+                log.Error("Missing the required parameter ID_PAYMENT when calling DeletePayment");
+                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling DeletePayment");
             }
             else
             {
@@ -386,17 +487,14 @@ namespace Landefen.PaymentsApi.Client.Api
             // verify the required parameter 'ID_CUSTOMER' is set
             if (String.IsNullOrEmpty(ID_CUSTOMER))
             {
-                log.Error("Missing the required parameter ID_CUSTOMER when calling UpdatePayment");
-                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling UpdatePayment");
+                log.Error("Missing the required parameter ID_CUSTOMER when calling DeletePayment");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling DeletePayment");
             }
             else
             {
-                // This is reached only for a non-empty ID_CUSTOMER, so the path never has an empty
-                // customer segment.
                 localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER));
             }
-            
-            
+
             if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
             if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
             if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
@@ -407,36 +505,32 @@ namespace Landefen.PaymentsApi.Client.Api
             if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
             if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
 
-            // As in the sync update, a null request means the PUT has no body.
-            if (updatePaymentRequest != null && updatePaymentRequest.GetType() != typeof(byte[]))
+            if (deletePaymentRequest != null && deletePaymentRequest.GetType() != typeof(byte[]))
             {
-                localVarPostBody = Configuration.ApiClient.Serialize(updatePaymentRequest); // http body (model) parameter
+                localVarPostBody = Configuration.ApiClient.Serialize(deletePaymentRequest); // http body (model) parameter
             }
             else
             {
-                localVarPostBody = updatePaymentRequest; // byte array
+                localVarPostBody = deletePaymentRequest; // byte array
             }
 
             // make the HTTP request
-            IRestResponse localVarResponse = (IRestResponse) await Configuration.ApiClient.CallApiAsync(localVarPath,
-                Method.PUT, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.DELETE, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
                 localVarPathParams, localVarHttpContentType);
 
             int localVarStatusCode = (int) localVarResponse.StatusCode;
-            
-            // The factory is called before deserialization, so an error it raises stops the call
-            // before any attempt to parse the body as PaymentResponse.
+
             if (ExceptionFactory != null)
             {
-                Exception exception = ExceptionFactory("UpdatePayment", localVarResponse,
+                Exception exception = ExceptionFactory("DeletePayment", localVarResponse,
                     localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
                 if (exception != null) throw exception;
             }
 
-            return new ApiResponse<PaymentResponse>(localVarStatusCode,
+            return new ApiResponse<DeleteResponse>(localVarStatusCode,
                 localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
-                (PaymentResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(PaymentResponse)));
-            
+                (DeleteResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(DeleteResponse)));
         }
 
         /// <summary>
@@ -463,126 +557,6 @@ namespace Landefen.PaymentsApi.Client.Api
              ApiResponse<DeleteResponse> localVarResponse = await DeletePaymentAsyncWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, ID_CUSTOMER, deletePaymentRequest, xOPAYHeaders, traceId);
              return localVarResponse.Data;
 
-        }
-
-        /// <summary>
-        /// Deletes a payment.
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel"></param>
-        /// <param name="clientKey"></param>
-        /// <param name="product"></param>
-        /// <param name="timestamp">Request timestamp.</param>
-        /// <param name="idempotentRequestKey">Idempotent Request Key #guid.</param>
-        /// <param name="requestorType">Requestor Indicator such ias ID_AGENT or ID_CUSTOMER.</param>
-        /// <param name="requestor">Requestor ID.  Agent number or Customer ID</param>
-        /// <param name="ID_PAYMENT">unique id of the payment</param>
-        /// <param name="ID_CUSTOMER">unique id of the customer for whom to delete the payment</param>
-        /// <param name="deletePaymentRequest"></param>
-        /// <param name="xOPAYHeaders"> (optional)</param>
-        /// <param name="traceId">Universal request tracing id #guid (optional)</param>
-        /// <returns>Task of ApiResponse (DeleteResponse)</returns>
-        public async System.Threading.Tasks.Task<ApiResponse<DeleteResponse>> DeletePaymentAsyncWithHttpInfo(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, DeletePaymentRequest deletePaymentRequest, string xOPAYHeaders = null, string traceId = null)
-        {
-            
-            // The same path is used as for update, and only the HTTP method tells delete apart.
-            var localVarPath = "/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}";
-            var localVarPathParams = new Dictionary<String, String>();
-            var localVarQueryParams = new List<KeyValuePair<String, String>>();
-            // The per-call copy of the default headers means a key already present in the defaults
-            // makes the matching Add below throw ArgumentException instead of replacing the value.
-            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
-            var localVarFormParams = new List<KeyValuePair<String, String>>();
-            var localVarFileParams = new Dictionary<String, FileParameter>();
-            Object localVarPostBody = null;
-            
-            
-            
-            // to determine the Content-Type header
-            String[] localVarHttpContentTypes = new String[] {
-                "application/json"
-            };
-            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
-            
-            // to determine the Accept header
-            String[] localVarHttpHeaderAccepts = new String[] {
-                "application/json"
-            };
-            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
-            if (localVarHttpHeaderAccept != null)
-                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
-            
-            // A null or empty ID_PAYMENT stops the delete before any request goes out. It is
-            // logged and thrown as a client-side ApiException 400.
-            if (String.IsNullOrEmpty(ID_PAYMENT))
-            {
-                // The log text and the exception message name DeletePayment, so failures can be
-                // told apart from update failures in the log.
-                log.Error("Missing the required parameter ID_PAYMENT when calling DeletePayment");
-                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling DeletePayment");
-            }
-            else
-            {
-                localVarPathParams.Add("ID_PAYMENT", Configuration.ApiClient.ParameterToString(ID_PAYMENT));
-            }
-            // verify the required parameter 'ID_CUSTOMER' is set
-            if (String.IsNullOrEmpty(ID_CUSTOMER))
-            {
-                log.Error("Missing the required parameter ID_CUSTOMER when calling DeletePayment");
-                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling DeletePayment");
-            }
-            else
-            {
-                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER));
-            }
-            
-            
-            // Each header is sent only when its value is non-null. Empty strings are still sent.
-            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
-            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
-            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
-            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
-            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
-            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
-            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
-            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
-            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
-
-            // A null deletePaymentRequest leaves the body null, so the DELETE is sent without a
-            // body.
-            if (deletePaymentRequest != null && deletePaymentRequest.GetType() != typeof(byte[]))
-            {
-                localVarPostBody = Configuration.ApiClient.Serialize(deletePaymentRequest); // http body (model) parameter
-            }
-            else
-            {
-                localVarPostBody = deletePaymentRequest; // byte array
-            }
-
-            // make the HTTP request
-            IRestResponse localVarResponse = (IRestResponse) await Configuration.ApiClient.CallApiAsync(localVarPath,
-                Method.DELETE, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
-                localVarPathParams, localVarHttpContentType);
-
-            // The numeric status is captured before the factory runs, and it is returned as-is
-            // when no exception is thrown.
-            int localVarStatusCode = (int) localVarResponse.StatusCode;
-            
-            // The operation name "DeletePayment" is passed so the factory can tell which call
-            // failed. Changing the string changes what the factory receives.
-            if (ExceptionFactory != null)
-            {
-                Exception exception = ExceptionFactory("DeletePayment", localVarResponse,
-                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
-                if (exception != null) throw exception;
-            }
-
-            // The body is deserialized as DeleteResponse, not PaymentResponse. The status code and
-            // headers are copied into the result for callers that need them.
-            return new ApiResponse<DeleteResponse>(localVarStatusCode,
-                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
-                (DeleteResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(DeleteResponse)));
-            
         }
 
     }

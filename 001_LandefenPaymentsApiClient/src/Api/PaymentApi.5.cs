@@ -35,37 +35,6 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="updatePaymentRequest"></param>
         /// <param name="xOPAYHeaders">This header is used when huge request headers are required to be sent through gateway. (optional)</param>
         /// <param name="traceId">Unique correlation ID to trace requests. It can be sent by the caller or generated in the gateway. (optional)</param>
-        /// <returns>Task of PaymentResponse</returns>
-        public async System.Threading.Tasks.Task<Landefen.PaymentsApi.Client.Models.PaymentResponse> UpdatePaymentAsync(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, UpdatePaymentRequest updatePaymentRequest, string xOPAYHeaders = null, string traceId = null)
-        {
-             Landefen.PaymentsApi.Client.Client.ApiResponse<Landefen.PaymentsApi.Client.Models.PaymentResponse> localVarResponse = await this.UpdatePaymentAsyncWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, ID_CUSTOMER, updatePaymentRequest, xOPAYHeaders, traceId);
-             // Only the body is returned. Status code and headers are available only through
-             // UpdatePaymentAsyncWithHttpInfo.
-             return localVarResponse.Data;
-        }
-
-        /// <summary>
-        /// This request lets you update the state or data of an existing payment. Allowed transitions:   - If &#x60;status&#x60; &#x3D; &#x60;FUNDED&#x60;, can be updated to:     - &#x60;FAILED&#x60;   - If &#x60;status&#x60; &#x3D; &#x60;SCHEDULED&#x60;, can be updated to:     - &#x60;CANCELED - SUBMITTED&#x60;  Updating a payment to &#x60;CANCELED&#x60;: executing this request against a payment in a status different to &#x60;SCHEDULED&#x60; will return an error 400, response body: &#x60;{message: \&quot;update_payment_unprocessable\&quot;, description: \&quot;status_can_not_be_changed_to_canceled\&quot;}&#x60;
-        /// <para> <c> Throws the API Exception on 401 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 400 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 403 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 404 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 422 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 406 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 429 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 415 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 409 Status Code. Manual handle required. </c> </para>  <para> <c> Throws the API Exception on 500 Status Code. Manual handle required. </c> </para> 
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel">Identifies the channel from where the request was performed.</param>
-        /// <param name="clientKey">Client identification key. All credentials defined in the configuration will be available on the response header, however, only the relevant key to the particular http request will be returned.</param>
-        /// <param name="product">Used when only a specific product is being executed.</param>
-        /// <param name="timestamp">Timestamp represents the instant in time the request is generated.</param>
-        /// <param name="idempotentRequestKey">Idempotent requests guarantee that no two or more identical payments are generated.</param>
-        /// <param name="requestorType">A unique identifier of the source of the request. It is defined during the on boarding.</param> 
-        /// <param name="requestor">Identifies the user, app or process making the request.</param>
-        /// <param name="channel">Identifies the channel from where the request was performed.</param>
-        /// <param name="clientKey">Client identification key. All credentials defined in the configuration will be available on the response header, however, only the relevant key to the particular http request will be returned.</param>
-        /// <param name="product">Used when only a specific product is being executed.</param>
-        /// <param name="timestamp">Timestamp represents the instant in time the request is generated.</param>
-        /// <param name="idempotentRequestKey">Idempotent requests guarantee that no two or more identical payments are generated.</param>
-        /// <param name="requestorType">A unique identifier of the source of the request. It is defined during the on boarding.</param> 
-        /// <param name="requestor">Identifies the user, app or process making the request.</param>
-        /// <param name="updatePaymentRequest"></param>
-        /// <param name="xOPAYHeaders">This header is used when huge request headers are required to be sent through gateway. (optional)</param>
-        /// <param name="traceId">Unique correlation ID to trace requests. It can be sent by the caller or generated in the gateway. (optional)</param>
         /// <returns>Task of ApiResponse (PaymentResponse)</returns>
         public async System.Threading.Tasks.Task<Landefen.PaymentsApi.Client.Client.ApiResponse<Landefen.PaymentsApi.Client.Models.PaymentResponse>> UpdatePaymentAsyncWithHttpInfo(string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, UpdatePaymentRequest updatePaymentRequest, string xOPAYHeaders = null, string traceId = null)
         {

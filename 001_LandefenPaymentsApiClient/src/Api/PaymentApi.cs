@@ -28,6 +28,28 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="xOPAYHeaders">(optional)</param>
         /// <param name="traceId"></param>
         /// <returns>ApiResponse of Object(void)</returns>
+        public Landefen.PaymentsApi.Client.Client.ApiResponse<Object> DeleteRecordPayment (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, DeleteRecordedPaymentRequest deleteRecordedPaymentRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+             ApiResponse<Object> localVarResponse = DeleteRecordPaymentWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, deleteRecordedPaymentRequest, xOPAYHeaders, traceId);
+             return localVarResponse;
+        }
+
+        /// <summary>
+        /// Deletes a recorded payment.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel"></param>
+        /// <param name="clientKey"></param>
+        /// <param name="product"></param>
+        /// <param name="timestamp"></param>
+        /// <param name="idempotentRequestKey"></param>
+        /// <param name="requestorType"></param>
+        /// <param name="requestor"></param>
+        /// <param name="ID_PAYMENT"></param>
+        /// <param name="deleteRecordedPaymentRequest"></param>
+        /// <param name="xOPAYHeaders">(optional)</param>
+        /// <param name="traceId"></param>
+        /// <returns>ApiResponse of Object(void)</returns>
         public Landefen.PaymentsApi.Client.Client.ApiResponse<Object> DeleteRecordPaymentWithHttpInfo (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, DeleteRecordedPaymentRequest deleteRecordedPaymentRequest, string xOPAYHeaders = null, string traceId = null)
         {
             var localVarPath = "/recordedpayments/{ID_PAYMENT}";
@@ -114,125 +136,6 @@ namespace Landefen.PaymentsApi.Client.Api
 
             // A delete has no decoded result, so Data is always null here. Only the status code
             // and the headers carry information.
-            return new Landefen.PaymentsApi.Client.Client.ApiResponse<Object>(localVarStatusCode,
-                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
-                null);
-            
-        }
-
-        /// <summary>
-        /// Deletes a recorded payment.
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel"></param>
-        /// <param name="clientKey"></param>
-        /// <param name="product"></param>
-        /// <param name="timestamp"></param>
-        /// <param name="idempotentRequestKey"></param>
-        /// <param name="requestorType"></param>
-        /// <param name="requestor"></param>
-        /// <param name="ID_PAYMENT"></param>
-        /// <param name="deleteRecordedPaymentRequest"></param>
-        /// <param name="xOPAYHeaders">(optional)</param>
-        /// <param name="traceId"></param>
-        /// <returns>Task of void</returns>
-        public async System.Threading.Tasks.Task DeleteRecordPaymentAsync (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, DeleteRecordedPaymentRequest deleteRecordedPaymentRequest, string xOPAYHeaders = null, string traceId = null)
-        {
-             // The ApiResponse is awaited and then dropped, so callers of this method see only
-             // completion or an exception.
-             await DeleteRecordPaymentAsyncWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, deleteRecordedPaymentRequest, xOPAYHeaders, traceId);
-
-        }
-
-        /// <summary>
-        /// Deletes a recorded payment.
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel"></param>
-        /// <param name="clientKey"></param>
-        /// <param name="product"></param>
-        /// <param name="timestamp"></param>
-        /// <param name="idempotentRequestKey"></param>
-        /// <param name="requestorType"></param>
-        /// <param name="requestor"></param>
-        /// <param name="ID_PAYMENT"></param>
-        /// <param name="deleteRecordedPaymentRequest"></param>
-        /// <param name="xOPAYHeaders">(optional)</param>
-        /// <param name="traceId"></param>
-        /// <returns>Task of ApiResponse</returns>
-        public async System.Threading.Tasks.Task<Landefen.PaymentsApi.Client.Client.ApiResponse<Object>> DeleteRecordPaymentAsyncWithHttpInfo (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, DeleteRecordedPaymentRequest deleteRecordedPaymentRequest, string xOPAYHeaders = null, string traceId = null)
-        {
-            // The asynchronous delete builds exactly the same request as
-            // DeleteRecordPaymentWithHttpInfo. A change to the path, headers or body handling must
-            // be made in both places to keep them in step.
-            var localVarPath = "/recordedpayments/{ID_PAYMENT}";
-            var localVarPathParams = new Dictionary<String, String>();
-            var localVarQueryParams = new List<KeyValuePair<String, String>>();
-            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
-            var localVarFormParams = new List<KeyValuePair<String, String>>();
-            var localVarFileParams = new Dictionary<String, FileParameter>();
-            Object localVarPostBody = null;
-
-            // to determine the Content-Type header
-            String[] localVarHttpContentTypes = new String[] {
-                "application/json"
-            };
-            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
-
-            // to determine the Accept header
-            String[] localVarHttpHeaderAccepts = new String[] {
-                "application/json"
-            };
-            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
-            if (localVarHttpHeaderAccept != null)
-                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
-
-            // verify the required parameter 'ID_PAYMENT' is set
-            if (!string.IsNullOrEmpty(ID_PAYMENT))
-            {
-                localVarPathParams.Add("ID_PAYMENT", Configuration.ApiClient.ParameterToString(ID_PAYMENT)); // path parameter
-            }
-            else
-            {
-                log.Error("Missing the required parameter ID_PAYMENT when calling DeleteRecordPayment");
-                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling DeleteRecordPayment");
-            }
-            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
-            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
-            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
-            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
-            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
-            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
-            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
-            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
-            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
-            // Same body rule as the synchronous delete: a non-null model is serialized, and null
-            // is sent as no body.
-            if (deleteRecordedPaymentRequest != null && deleteRecordedPaymentRequest.GetType() != typeof(byte[]))
-            {
-                localVarPostBody = Configuration.ApiClient.Serialize(deleteRecordedPaymentRequest); // http body (model) parameter
-            }
-            else
-            {
-                localVarPostBody = deleteRecordedPaymentRequest; // byte array
-            }
-            // make the HTTP request
-            IRestResponse localVarResponse = (IRestResponse) await Configuration.ApiClient.CallApiAsync(localVarPath,
-                Method.DELETE, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
-                localVarPathParams, localVarHttpContentType);
-
-            int localVarStatusCode = (int) localVarResponse.StatusCode;
-
-            // As in the synchronous path, the factory runs before the return, so a thrown
-            // exception replaces the ApiResponse.
-            if (ExceptionFactory != null)
-            {
-                Exception exception = ExceptionFactory("DeleteRecordPayment", localVarResponse,
-                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
-                if (exception != null) throw exception;
-            }
-
-            // Data is always null for a delete; the caller gets only the status and the headers.
             return new Landefen.PaymentsApi.Client.Client.ApiResponse<Object>(localVarStatusCode,
                 localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
                 null);
@@ -357,123 +260,6 @@ namespace Landefen.PaymentsApi.Client.Api
 
             // The body is decoded as PaymentResponse whatever the status code is, whenever the
             // factory did not throw. Data is whatever Deserialize yields for that body.
-            return new Landefen.PaymentsApi.Client.Client.ApiResponse<PaymentResponse>(localVarStatusCode,
-                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
-                (PaymentResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(PaymentResponse)));
-            
-        }
-
-        /// <summary>
-        /// Retrieves a payment of a customer.
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel"></param>
-        /// <param name="clientKey"></param>
-        /// <param name="product"></param>
-        /// <param name="timestamp"></param>
-        /// <param name="idempotentRequestKey"></param>
-        /// <param name="requestorType"></param>
-        /// <param name="requestor"></param>
-        /// <param name="ID_PAYMENT"></param>
-        /// <param name="ID_CUSTOMER"></param>
-        /// <param name="xOPAYHeaders">(optional)</param>
-        /// <param name="traceId"></param>
-        /// <returns>Task of PaymentResponse</returns>
-        public async System.Threading.Tasks.Task<Landefen.PaymentsApi.Client.Models.PaymentResponse> GetPaymentAsync (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, string xOPAYHeaders = null, string traceId = null)
-        {
-             // Only Data is returned, so the status code and headers are lost. Callers who need
-             // them use GetPaymentAsyncWithHttpInfo.
-             Landefen.PaymentsApi.Client.Client.ApiResponse<PaymentResponse> localVarResponse = await GetPaymentAsyncWithHttpInfo(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, ID_PAYMENT, ID_CUSTOMER, xOPAYHeaders, traceId);
-             return localVarResponse.Data;
-
-        }
-
-        /// <summary>
-        /// Retrieves a payment of a customer.
-        /// </summary>
-        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
-        /// <param name="channel"></param>
-        /// <param name="clientKey"></param>
-        /// <param name="product"></param>
-        /// <param name="timestamp"></param>
-        /// <param name="idempotentRequestKey"></param>
-        /// <param name="requestorType"></param>
-        /// <param name="requestor"></param>
-        /// <param name="ID_PAYMENT"></param>
-        /// <param name="ID_CUSTOMER"></param>
-        /// <param name="xOPAYHeaders">(optional)</param>
-        /// <param name="traceId"></param>
-        /// <returns>Task of ApiResponse (PaymentResponse)</returns>
-        public async System.Threading.Tasks.Task<Landefen.PaymentsApi.Client.Client.ApiResponse<PaymentResponse>> GetPaymentAsyncWithHttpInfo (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, string xOPAYHeaders = null, string traceId = null)
-        {
-            // The request built here mirrors GetPaymentWithHttpInfo. Edits to the path, checks or
-            // headers need to be repeated in both methods.
-            var localVarPath = "/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}";
-            var localVarPathParams = new Dictionary<String, String>();
-            var localVarQueryParams = new List<KeyValuePair<String, String>>();
-            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
-            var localVarFormParams = new List<KeyValuePair<String, String>>();
-            var localVarFileParams = new Dictionary<String, FileParameter>();
-            Object localVarPostBody = null;
-
-            // to determine the Content-Type header
-            String[] localVarHttpContentTypes = new String[] {
-            };
-            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
-
-            // to determine the Accept header
-            String[] localVarHttpHeaderAccepts = new String[] {
-                "application/json"
-            };
-            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
-            if (localVarHttpHeaderAccept != null)
-                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
-
-            // verify the required parameter 'ID_PAYMENT' is set
-            if (!string.IsNullOrEmpty(ID_PAYMENT))
-            {
-                localVarPathParams.Add("ID_PAYMENT", Configuration.ApiClient.ParameterToString(ID_PAYMENT)); // path parameter
-            }
-            else
-            {
-                log.Error("Missing the required parameter ID_PAYMENT when calling GetPayment");
-                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling GetPayment");
-            }
-            // verify the required parameter 'ID_CUSTOMER' is set
-            if (!string.IsNullOrEmpty(ID_CUSTOMER))
-            {
-                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
-            }
-            else
-            {
-                log.Error("Missing the required parameter ID_CUSTOMER when calling GetPayment");
-                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling GetPayment");
-            }
-            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
-            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
-            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
-            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
-            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
-            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
-            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
-            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
-            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
-            // make the HTTP request
-            IRestResponse localVarResponse = (IRestResponse) await Configuration.ApiClient.CallApiAsync(localVarPath,
-                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
-                localVarPathParams, localVarHttpContentType);
-
-            int localVarStatusCode = (int) localVarResponse.StatusCode;
-
-            // The factory runs before decoding. When it returns null, the response is decoded even
-            // for error statuses.
-            if (ExceptionFactory != null)
-            {
-                Exception exception = ExceptionFactory("GetPayment", localVarResponse,
-                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
-                if (exception != null) throw exception;
-            }
-
             return new Landefen.PaymentsApi.Client.Client.ApiResponse<PaymentResponse>(localVarStatusCode,
                 localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
                 (PaymentResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(PaymentResponse)));

@@ -4,7 +4,6 @@ using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Models;
 using Landefen.PaymentsApi.Client.Wrappers;
-using Landefen.PaymentsApi.Client.Extension;
 
 namespace Landefen.PaymentsApi.Client.Handlers
 {

@@ -14,7 +14,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
     // Represents the customer funding account resource
     //
     [DataContract()]
-    public class FundingAccount : Base {
+    public partial class FundingAccount : Base {
         #region Attributes
 
         // account holder name
@@ -28,14 +28,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         // account holder address
         [DataMember(Name = "address", IsRequired = false)]
         public Address Address;
-
-        // funding account number
-        [DataMember(Name = "account_number", IsRequired = false)]
-        public string AccountNumber;
-
-        // aba routing number
-        [DataMember(Name = "aba_routing_number", IsRequired = false)]
-        public string AbaRoutingNumber;
 
         // bank name
         [DataMember(Name = "issuer_name", IsRequired = false)]
@@ -60,14 +52,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         // account sub types such as checking, debit, pre_paid or savings  
         [DataMember(Name = "account_subtype", IsRequired = false)]
         public string AccountSubtype;
-
-        // funding account ID
-        [DataMember(Name = "id", IsRequired = false)]
-        public string Id;
-
-        // funding account URL
-        [DataMember(Name = "url", IsRequired = false)]
-        public string Url;
 
         // indicates if the account is eligible for ACH
         [DataMember(Name = "ach_eligible_flag", IsRequired = false)]

@@ -6,11 +6,10 @@ using Landefen.PaymentsApi.Client.Handlers;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
-    /// A single funding account as returned by the service. It has no request methods of its own
-    /// and is reached through FundingAccounts or a customer.
+    /// A single funding account as returned by the service; its request methods are in
+    /// FundingAccount.2.cs.
     /// </summary>
-    [DataContract()]
-    public class FundingAccount : Base
+    public partial class FundingAccount : Base
     {
         /// <summary>
         /// Represents the funding account landefen id.
@@ -54,15 +53,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		[DataMember(Name = "aba_routing_number")]
         public String AbaRoutingNumber;
 
-		[DataMember(Name = "account_type")]
-        public String AccountType;
-
-		[DataMember(Name = "account_subtype")]
-        public String AccountSubtype;
-
-		[DataMember(Name = "status")]
-        public String Status;
-
         /// <summary>
         /// Reason whenever the status is failure and system has detected something about the funding source.
         /// </summary>
@@ -79,16 +69,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		[DataMember(Name = "skip_account_verification")]
         public String SkipAccountVerification;
 
-        /// <summary>
-        /// Deserialization and the handlers need a parameterless constructor.
-        /// </summary>
-        public FundingAccount() { }
-
-        public String GetId()
-        {
-            return this.Id;
-        }
-
         public String GetIdCustomer()
         {
             return this.IdCustomer;
@@ -99,39 +79,9 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             return this.IdCustomerAccount;
         }
 
-        public String GetUrl()
-        {
-            return this.Url;
-        }
-
         public String GetAccountName()
         {
             return this.AccountName;
-        }
-
-        public String GetAccountNumber()
-        {
-            return this.AccountNumber;
-        }
-
-        public String GetAbaRoutingNumber()
-        {
-            return this.AbaRoutingNumber;
-        }
-
-        public String GetAccountType()
-        {
-            return this.AccountType;
-        }
-
-        public String GetAccountSubtype()
-        {
-            return this.AccountSubtype;
-        }
-
-        public String GetStatus()
-        {
-            return this.Status;
         }
 
         public String GetFailureReason()

@@ -4,10 +4,8 @@ using System.Collections;
 using Newtonsoft.Json;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Handlers;
-using Landefen.PaymentsApi.Client.Utility;
 using System.Runtime.Serialization;
             using Newtonsoft.Json.Linq;
-using Landefen.PaymentsApi.Client.Builders;
 using RestSharp;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
@@ -16,32 +14,18 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 /// and the builder methods below fill the same fields that Create, Update, Get and Delete send.
 /// </summary>
 [DataContract]
-public class  Payment: Base 
+public partial class  Payment: Base 
 {
-     		[DataMember(Name="id")]
-		public string Id;
-    		[DataMember(Name="url")]
-		public string Url;
     		[DataMember(Name="fee")]
 		public Fee Fee;
-    		[DataMember(Name="status")]
-		public string Status;
     		[DataMember(Name="payment_method")]
 		public string PaymentMethod;
-    		[DataMember(Name="confirmation_number")]
-		public string ConfirmationNumber;
-    		[DataMember(Name="custom_fields")]
-		public Dictionary<string,string> CustomFields;
     		[DataMember(Name="currency_code3d")]
 		public string CurrencyCode3d;
     		[DataMember(Name="payment_amount_type")]
 		public string PaymentAmountType;
-    		[DataMember(Name="amount")]
-		public string Amount;
     		[DataMember(Name="card_cvv_number")]
 		public string CardCvvNumber;
-    		[DataMember(Name="payment_date")]
-		public string PaymentDate;
     		[DataMember(Name="payment_schedule_type")]
 		public string PaymentScheduleType;
     		[DataMember(Name="payment_request_date")]
@@ -58,8 +42,6 @@ public class  Payment: Base
 		public string ReturnCode;
     		[DataMember(Name="payment_notification_email")]
 		public string PaymentNotificationEmail;
-    		[DataMember(Name="comments")]
-		public string Comments;
     		[DataMember(Name="deleted")]
 		public string Deleted;
     		[DataMember(Name="customer")]
@@ -93,38 +75,13 @@ public class  Payment: Base
                        Id=ID_PAYMENT;
 		 } 
 	       	       
-		public  string GetId() {
-		     return Id;
-		}
-		
-		
-		public  string GetUrl() {
-		     return Url;
-		}
-		
-		
 		public  Fee GetFee() {
 		     return Fee;
 		}
 		
 		
-		public  string GetStatus() {
-		     return Status;
-		}
-		
-		
 		public  string GetPaymentMethod() {
 		     return PaymentMethod;
-		}
-		
-		
-		public  string GetConfirmationNumber() {
-		     return ConfirmationNumber;
-		}
-		
-		
-		public  Dictionary<string,string> GetCustomFields() {
-		     return CustomFields;
 		}
 		
 		
@@ -138,18 +95,8 @@ public class  Payment: Base
 		}
 		
 		
-		public  string GetAmount() {
-		     return Amount;
-		}
-		
-		
 		public  string GetCardCvvNumber() {
 		     return CardCvvNumber;
-		}
-		
-		
-		public  string GetPaymentDate() {
-		     return PaymentDate;
 		}
 		
 		
@@ -190,11 +137,6 @@ public class  Payment: Base
 		
 		public  string GetPaymentNotificationEmail() {
 		     return PaymentNotificationEmail;
-		}
-		
-		
-		public  string GetComments() {
-		     return Comments;
 		}
 		
 		
@@ -359,7 +301,7 @@ public class  Payment: Base
               if(Customer != default(Customer)) {
                 strId = configObject.ApiClient.Serialize(Customer);
                 jsonObject = JObject.Parse(strId);
-                jsonObject.Property("Id").Remove();
+                jsonObject.Property("id").Remove();
                 jsonObject.Add("Id", this.ID_CUSTOMER);
               } else {
                 jsonObject.Add("Id", this.ID_CUSTOMER);

@@ -11,8 +11,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
     /// A single payment as returned by the service, reached through Payments. Amounts, fees and
     /// dates are strings and are passed along without being parsed.
     /// </summary>
-    [DataContract()]
-    public class Payment : Base
+    public partial class Payment : Base
     {
         /// <summary>
         /// Represents the payment landefen id.
@@ -139,11 +138,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         /// </summary>
 		[DataMember(Name = "skip_bank_debit")]
         public String SkipBankDebit;
-
-        /// <summary>
-        /// Deserialization and the handlers need a parameterless constructor.
-        /// </summary>
-        public Payment() { }
 
         public String GetId()
         {

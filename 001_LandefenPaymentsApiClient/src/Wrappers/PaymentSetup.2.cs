@@ -14,24 +14,12 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
     // Represents Payment Setup resource
     //
     [DataContract()]
-    public class PaymentSetup : Base {
+    public partial class PaymentSetup : Base {
         #region Attributes
-
-        // setup ID
-        [DataMember(Name = "id", IsRequired = false)]
-        public string Id;
-
-        // setup URL
-        [DataMember(Name = "url", IsRequired = false)]
-        public string Url;
 
         // setup fee
         [DataMember(Name = "fee", IsRequired = false)]
         public Fee Fee;
-
-        // setup status such as awaiting_processing, created, scheduled, in_process, completed, stopped, missed, failed, processed_inactive_account or deleted
-        [DataMember(Name = "status", IsRequired = false)]
-        public string Status;
 
         // payment method such as ach or ccard
         [DataMember(Name = "payment_method", IsRequired = false)]
@@ -40,14 +28,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         // type of payment schedule supported such as recurring or non_recurring
         [DataMember(Name = "payment_setup_schedule_type", IsRequired = false)]
         public string PaymentSetupScheduleType;
-
-        // setup confirmation number
-        [DataMember(Name = "confirmation_number", IsRequired = false)]
-        public string ConfirmationNumber;
-
-        // list of custom fields supported by a customer enterprise
-        [DataMember(Name = "custom_fields", IsRequired = false)]
-        public Dictionary<string, string> CustomFields;
 
         // currency code for the payment amount such as USD or CAD
         [DataMember(Name = "currency_code3d", IsRequired = false)]
@@ -76,10 +56,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         // setup entry date
         [DataMember(Name = "payment_setup_entry_date", IsRequired = false)]
         public string PaymentSetupEntryDate;
-
-        // customer specified note
-        [DataMember(Name = "comments", IsRequired = false)]
-        public string Comments;
 
         // indicates if the setup is deleted
         [DataMember(Name = "deleted", IsRequired = false)]
@@ -345,10 +321,10 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
 
                 json = configuration.ApiClient.Serialize(Customer);
                 jsonObject = JObject.Parse(json);
-                // Property("Id") must exist in the serialized customer, or Remove is called on
+                // Property("id") must exist in the serialized customer, or Remove is called on
                 // null and throws; the old Id is removed first because JObject.Add throws on a
                 // duplicate name.
-                jsonObject.Property("Id").Remove();
+                jsonObject.Property("id").Remove();
                 jsonObject.Add("Id", ID_CUSTOMER);
 
             } else {

@@ -11,8 +11,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
     /// A single recurring payment setup as returned by the service, reached through PaymentSetups.
     /// Schedule details are held in nested objects, while fees and timestamps stay as strings.
     /// </summary>
-    [DataContract()]
-    public class PaymentSetup : Base
+    public partial class PaymentSetup : Base
     {
         /// <summary>
         /// Represents the payment setup landefen id.
@@ -103,9 +102,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		[DataMember(Name = "deactivation_at")]
         public String DeactivationAt;
 
-		[DataMember(Name = "payment_setup_schedule_type")]
-        public String PaymentSetupScheduleType;
-
 		[DataMember(Name = "schedule_outcome")]
         public String ScheduleOutcome;
 
@@ -127,21 +123,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		[DataMember(Name = "comments")]
         public String Comments;
 
-        /// <summary>
-        /// Deserialization and the handlers need a parameterless constructor.
-        /// </summary>
-        public PaymentSetup() { }
-
-        public String GetId()
-        {
-            return this.Id;
-        }
-
-        public String GetConfirmationNumber()
-        {
-            return this.ConfirmationNumber;
-        }
-
         public String GetIdCustomer()
         {
             return this.IdCustomer;
@@ -155,16 +136,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         public String GetIdFundingAccount()
         {
             return this.IdFundingAccount;
-        }
-
-        public String GetUrl()
-        {
-            return this.Url;
-        }
-
-        public String GetStatus()
-        {
-            return this.Status;
         }
 
         public String GetPaymentAmountType()
@@ -207,29 +178,14 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             return this.DeactivationAt;
         }
 
-        public String GetPaymentSetupScheduleType()
-        {
-            return this.PaymentSetupScheduleType;
-        }
-
         public String GetScheduleOutcome()
         {
             return this.ScheduleOutcome;
         }
 
-        public Dictionary<String, String> GetCustomFields()
-        {
-            return this.CustomFields;
-        }
-
         public String GetDeactivationReason()
         {
             return this.DeactivationReason;
-        }
-
-        public String GetComments()
-        {
-            return this.Comments;
         }
 
     }

@@ -4,10 +4,8 @@ using System.Collections;
 using Newtonsoft.Json;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Handlers;
-using Landefen.PaymentsApi.Client.Utility;
 using System.Runtime.Serialization;
        
-using Landefen.PaymentsApi.Client.Builders;
 using RestSharp;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {

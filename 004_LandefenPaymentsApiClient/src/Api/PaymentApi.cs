@@ -95,8 +95,7 @@ namespace Landefen.PaymentsApi.Client.Api
             var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
             var localVarFormParams = new List<KeyValuePair<String, String>>();
             var localVarFileParams = new Dictionary<String, FileParameter>();
-            // The request is sent with whatever this variable holds when CallApiAsync runs. Any
-            // body has to be assigned to it before that call.
+            // The serialized request is assigned to this below, before CallApiAsync runs.
             Object localVarPostBody = null;
 
             // to determine the Content-Type header
@@ -136,6 +135,7 @@ namespace Landefen.PaymentsApi.Client.Api
             // service reads them by name.
             if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
             if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            localVarPostBody = Configuration.ApiClient.Serialize(simplePaymentRequest); // http body (model) parameter
             // authentication (OAuth2) required
 
             // authentication (OAuth2ClientCredentials) required

@@ -1,0 +1,722 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Logging;
+using RestSharp;
+using Landefen.PaymentsApi.Client.Client;
+using Landefen.PaymentsApi.Client.Models;
+
+namespace Landefen.PaymentsApi.Client.Api
+{
+    /// <summary>
+    /// Represents a collection of functions to interact with the API endpoints
+    /// </summary>
+    public class FundingAccountApi
+    {
+        private static readonly ILog log = LogManager.GetLogger<FundingAccountApi>();
+
+        private ExceptionFactory _exceptionFactory = (name, response, headers) => null;
+
+        /// <summary>
+        /// Provides a factory method hook for the creation of exceptions.
+        /// </summary>
+        public Landefen.PaymentsApi.Client.Client.ExceptionFactory ExceptionFactory
+        {
+            get
+            {
+                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
+                {
+                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
+                }
+                return _exceptionFactory;
+            }
+            set { _exceptionFactory = value; }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FundingAccountApi"/> class.
+        /// </summary>
+        /// <param name="basePath"></param>
+        /// <returns></returns>
+        public FundingAccountApi(String basePath)
+        {
+            this.Configuration = new Configuration { BasePath = basePath };
+
+            ExceptionFactory = Configuration.DefaultExceptionFactory;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FundingAccountApi"/> class
+        /// using Configuration object
+        /// </summary>
+        /// <param name="configuration">An instance of Configuration</param>
+        /// <returns></returns>
+        public FundingAccountApi(Configuration configuration = null)
+        {
+            if (configuration == null) // use the default one in Configuration
+                this.Configuration = Configuration.Default;
+            else
+                this.Configuration = configuration;
+
+            ExceptionFactory = Configuration.DefaultExceptionFactory;
+        }
+
+        /// <summary>
+        /// Gets the base path of the API client.
+        /// </summary>
+        /// <value>The base path</value>
+        public String GetBasePath()
+        {
+            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
+        }
+
+        /// <summary>
+        /// Gets or sets the configuration object
+        /// </summary>
+        /// <value>An instance of the Configuration</value>
+        public Configuration Configuration{ get; set; }
+
+        /// <summary>
+        /// Adds a funding account to a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="addFundingAccountRequest"></param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountResponse</returns>
+        public ApiResponse<FundingAccountResponse> AddFundingAccount (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_CUSTOMER, AddFundingAccountRequest addFundingAccountRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling AddFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling AddFundingAccount");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            if (addFundingAccountRequest != null && addFundingAccountRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(addFundingAccountRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = addFundingAccountRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.POST, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("AddFundingAccount", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountResponse)));
+        }
+
+        /// <summary>
+        /// Retrieves a funding account of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_FUNDING_ACCOUNT">Specifies a funding account ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountResponse</returns>
+        public ApiResponse<FundingAccountResponse> GetFundingAccount (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_FUNDING_ACCOUNT, string ID_CUSTOMER, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts/{ID_FUNDING_ACCOUNT}";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_FUNDING_ACCOUNT' is set
+            if (!string.IsNullOrEmpty(ID_FUNDING_ACCOUNT))
+            {
+                localVarPathParams.Add("ID_FUNDING_ACCOUNT", Configuration.ApiClient.ParameterToString(ID_FUNDING_ACCOUNT)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_FUNDING_ACCOUNT when calling GetFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_FUNDING_ACCOUNT when calling GetFundingAccount");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling GetFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling GetFundingAccount");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("GetFundingAccount", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountResponse)));
+        }
+
+        /// <summary>
+        /// Updates a funding account of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_FUNDING_ACCOUNT">Specifies a funding account ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="updateFundingAccountRequest"></param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountResponse</returns>
+        public ApiResponse<FundingAccountResponse> UpdateFundingAccount (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_FUNDING_ACCOUNT, string ID_CUSTOMER, UpdateFundingAccountRequest updateFundingAccountRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts/{ID_FUNDING_ACCOUNT}";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_FUNDING_ACCOUNT' is set
+            if (!string.IsNullOrEmpty(ID_FUNDING_ACCOUNT))
+            {
+                localVarPathParams.Add("ID_FUNDING_ACCOUNT", Configuration.ApiClient.ParameterToString(ID_FUNDING_ACCOUNT)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_FUNDING_ACCOUNT when calling UpdateFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_FUNDING_ACCOUNT when calling UpdateFundingAccount");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling UpdateFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling UpdateFundingAccount");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            if (updateFundingAccountRequest != null && updateFundingAccountRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(updateFundingAccountRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = updateFundingAccountRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.PUT, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("UpdateFundingAccount", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountResponse)));
+        }
+
+        /// <summary>
+        /// Replaces a funding account of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_FUNDING_ACCOUNT">Specifies a funding account ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="replaceFundingAccountRequest"></param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountResponse</returns>
+        public ApiResponse<FundingAccountResponse> ReplaceFundingAccount (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_FUNDING_ACCOUNT, string ID_CUSTOMER, ReplaceFundingAccountRequest replaceFundingAccountRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts/{ID_FUNDING_ACCOUNT}";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_FUNDING_ACCOUNT' is set
+            if (!string.IsNullOrEmpty(ID_FUNDING_ACCOUNT))
+            {
+                localVarPathParams.Add("ID_FUNDING_ACCOUNT", Configuration.ApiClient.ParameterToString(ID_FUNDING_ACCOUNT)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_FUNDING_ACCOUNT when calling ReplaceFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_FUNDING_ACCOUNT when calling ReplaceFundingAccount");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling ReplaceFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling ReplaceFundingAccount");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            if (replaceFundingAccountRequest != null && replaceFundingAccountRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(replaceFundingAccountRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = replaceFundingAccountRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.POST, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("ReplaceFundingAccount", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountResponse)));
+        }
+
+        /// <summary>
+        /// Deletes a funding account of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_FUNDING_ACCOUNT">Specifies a funding account ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="deleteFundingAccountRequest"></param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of DeleteResponse</returns>
+        public ApiResponse<DeleteResponse> DeleteFundingAccount (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_FUNDING_ACCOUNT, string ID_CUSTOMER, DeleteFundingAccountRequest deleteFundingAccountRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts/{ID_FUNDING_ACCOUNT}";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_FUNDING_ACCOUNT' is set
+            if (!string.IsNullOrEmpty(ID_FUNDING_ACCOUNT))
+            {
+                localVarPathParams.Add("ID_FUNDING_ACCOUNT", Configuration.ApiClient.ParameterToString(ID_FUNDING_ACCOUNT)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_FUNDING_ACCOUNT when calling DeleteFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_FUNDING_ACCOUNT when calling DeleteFundingAccount");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling DeleteFundingAccount");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling DeleteFundingAccount");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            if (deleteFundingAccountRequest != null && deleteFundingAccountRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(deleteFundingAccountRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = deleteFundingAccountRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.DELETE, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("DeleteFundingAccount", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<DeleteResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (DeleteResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(DeleteResponse)));
+        }
+
+        /// <summary>
+        /// Retrieves the funding accounts of a customer that match the given filters.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <param name="pageSize">Number of items to be included in the response. (optional)</param>
+        /// <param name="accountNumber">Filters the funding accounts by account number. (optional)</param>
+        /// <param name="status">Filters the funding accounts by status. (optional)</param>
+        /// <param name="abaRoutingNumber">Filters the funding accounts by ABA routing number. (optional)</param>
+        /// <param name="accountType">Filters the funding accounts by account type. (optional)</param>
+        /// <param name="accountSubtype">Filters the funding accounts by account subtype. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountsResponse</returns>
+        public ApiResponse<FundingAccountsResponse> RetrieveFundingAccounts (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_CUSTOMER, string xOPAYHeaders = null, string traceId = null, string pageSize = null, string accountNumber = null, List<string> status = null, string abaRoutingNumber = null, List<string> accountType = null, string accountSubtype = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling RetrieveFundingAccounts");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling RetrieveFundingAccounts");
+            }
+            if (pageSize != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "page_size", pageSize)); // query parameter
+            if (accountNumber != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "account_number", accountNumber)); // query parameter
+            if (status != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("multi", "status", status)); // query parameter
+            if (abaRoutingNumber != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "aba_routing_number", abaRoutingNumber)); // query parameter
+            if (accountType != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("multi", "account_type", accountType)); // query parameter
+            if (accountSubtype != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "account_subtype", accountSubtype)); // query parameter
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("RetrieveFundingAccounts", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountsResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountsResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountsResponse)));
+        }
+
+        /// <summary>
+        /// Retrieves a page of an earlier search of the funding accounts of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="queryId">Identifies the result set of an earlier search, to page through it. </param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <param name="pageSize">Number of items to be included in the response. (optional)</param>
+        /// <param name="fromIndex">Zero based index from which to include items in the response. (optional)</param>
+        /// <param name="toIndex">Zero based index representing the end of items to be included in the response. (optional)</param>
+        /// <returns>ApiResponse of FundingAccountsResponse</returns>
+        public ApiResponse<FundingAccountsResponse> RetrieveFundingAccountsPage (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_CUSTOMER, string queryId, string xOPAYHeaders = null, string traceId = null, string pageSize = null, string fromIndex = null, string toIndex = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/fundingaccounts";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling RetrieveFundingAccountsPage");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling RetrieveFundingAccountsPage");
+            }
+            if (queryId != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "query_id", queryId)); // query parameter
+            if (pageSize != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "page_size", pageSize)); // query parameter
+            if (fromIndex != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "from_index", fromIndex)); // query parameter
+            if (toIndex != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "to_index", toIndex)); // query parameter
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("RetrieveFundingAccountsPage", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<FundingAccountsResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (FundingAccountsResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(FundingAccountsResponse)));
+        }
+    }
+}

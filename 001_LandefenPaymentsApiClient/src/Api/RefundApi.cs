@@ -1,0 +1,349 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Logging;
+using RestSharp;
+using Landefen.PaymentsApi.Client.Client;
+using Landefen.PaymentsApi.Client.Models;
+
+namespace Landefen.PaymentsApi.Client.Api
+{
+    /// <summary>
+    /// Represents a collection of functions to interact with the API endpoints
+    /// </summary>
+    public class RefundApi
+    {
+        private static readonly ILog log = LogManager.GetLogger<RefundApi>();
+
+        private ExceptionFactory _exceptionFactory = (name, response, headers) => null;
+
+        /// <summary>
+        /// Provides a factory method hook for the creation of exceptions.
+        /// </summary>
+        public Landefen.PaymentsApi.Client.Client.ExceptionFactory ExceptionFactory
+        {
+            get
+            {
+                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
+                {
+                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
+                }
+                return _exceptionFactory;
+            }
+            set { _exceptionFactory = value; }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RefundApi"/> class.
+        /// </summary>
+        /// <param name="basePath"></param>
+        /// <returns></returns>
+        public RefundApi(String basePath)
+        {
+            this.Configuration = new Configuration { BasePath = basePath };
+
+            ExceptionFactory = Configuration.DefaultExceptionFactory;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RefundApi"/> class
+        /// using Configuration object
+        /// </summary>
+        /// <param name="configuration">An instance of Configuration</param>
+        /// <returns></returns>
+        public RefundApi(Configuration configuration = null)
+        {
+            if (configuration == null) // use the default one in Configuration
+                this.Configuration = Configuration.Default;
+            else
+                this.Configuration = configuration;
+
+            ExceptionFactory = Configuration.DefaultExceptionFactory;
+        }
+
+        /// <summary>
+        /// Gets the base path of the API client.
+        /// </summary>
+        /// <value>The base path</value>
+        public String GetBasePath()
+        {
+            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
+        }
+
+        /// <summary>
+        /// Gets or sets the configuration object
+        /// </summary>
+        /// <value>An instance of the Configuration</value>
+        public Configuration Configuration{ get; set; }
+
+        /// <summary>
+        /// Creates a refund of a payment of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_PAYMENT">Specifies a payment ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="createRefundRequest"></param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of RefundResponse</returns>
+        public ApiResponse<RefundResponse> CreateRefund (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_PAYMENT, string ID_CUSTOMER, CreateRefundRequest createRefundRequest, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}/refunds";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+                "application/json"
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_PAYMENT' is set
+            if (!string.IsNullOrEmpty(ID_PAYMENT))
+            {
+                localVarPathParams.Add("ID_PAYMENT", Configuration.ApiClient.ParameterToString(ID_PAYMENT)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_PAYMENT when calling CreateRefund");
+                throw new ApiException(400, "Missing the required parameter ID_PAYMENT when calling CreateRefund");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling CreateRefund");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling CreateRefund");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+            if (createRefundRequest != null && createRefundRequest.GetType() != typeof(byte[]))
+            {
+                localVarPostBody = Configuration.ApiClient.Serialize(createRefundRequest); // http body (model) parameter
+            }
+            else
+            {
+                localVarPostBody = createRefundRequest; // byte array
+            }
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.POST, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CreateRefund", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<RefundResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (RefundResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(RefundResponse)));
+        }
+
+        /// <summary>
+        /// Retrieves a refund of a customer.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="ID_REFUND">Specifies a refund ID.  </param>
+        /// <param name="ID_CUSTOMER">Specifies a customer ID.  </param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <returns>ApiResponse of RefundResponse</returns>
+        public ApiResponse<RefundResponse> GetRefund (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string ID_REFUND, string ID_CUSTOMER, string xOPAYHeaders = null, string traceId = null)
+        {
+            var localVarPath = "/customers/{ID_CUSTOMER}/refunds/{ID_REFUND}";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            // verify the required parameter 'ID_REFUND' is set
+            if (!string.IsNullOrEmpty(ID_REFUND))
+            {
+                localVarPathParams.Add("ID_REFUND", Configuration.ApiClient.ParameterToString(ID_REFUND)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_REFUND when calling GetRefund");
+                throw new ApiException(400, "Missing the required parameter ID_REFUND when calling GetRefund");
+            }
+            // verify the required parameter 'ID_CUSTOMER' is set
+            if (!string.IsNullOrEmpty(ID_CUSTOMER))
+            {
+                localVarPathParams.Add("ID_CUSTOMER", Configuration.ApiClient.ParameterToString(ID_CUSTOMER)); // path parameter
+            }
+            else
+            {
+                log.Error("Missing the required parameter ID_CUSTOMER when calling GetRefund");
+                throw new ApiException(400, "Missing the required parameter ID_CUSTOMER when calling GetRefund");
+            }
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("GetRefund", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<RefundResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (RefundResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(RefundResponse)));
+        }
+
+        /// <summary>
+        /// Retrieves the refunds that match the given filters.
+        /// </summary>
+        /// <exception cref="Landefen.PaymentsApi.Client.Client.ApiException">Thrown when fails to make API call</exception>
+        /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
+        /// <param name="clientKey">The key of the client as provided by the platform. </param>
+        /// <param name="product">The name of the products provided to the client. </param>
+        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
+        /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
+        /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
+        /// <param name="xOPAYHeaders"> (optional)</param>
+        /// <param name="traceId">Unique value that enables clients to trace each server-bound request through the end-to-end journey. (optional)</param>
+        /// <param name="idCustomer">Filters the refunds by customer ID. (optional)</param>
+        /// <param name="confirmationNumber">Filters the refunds by confirmation number. (optional)</param>
+        /// <param name="status">Filters the refunds by status. (optional)</param>
+        /// <param name="fromDate">Earliest date of the refunds to include. (optional)</param>
+        /// <param name="toDate">Latest date of the refunds to include. (optional)</param>
+        /// <param name="pageSize">Number of items to be included in the response. (optional)</param>
+        /// <param name="queryId">Identifies the result set of an earlier search, to page through it. (optional)</param>
+        /// <param name="fromIndex">Zero based index from which to include items in the response. (optional)</param>
+        /// <param name="toIndex">Zero based index representing the end of items to be included in the response. (optional)</param>
+        /// <returns>ApiResponse of RefundsResponse</returns>
+        public ApiResponse<RefundsResponse> RetrieveRefunds (string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestorType, string requestor, string xOPAYHeaders = null, string traceId = null, string idCustomer = null, string confirmationNumber = null, List<string> status = null, string fromDate = null, string toDate = null, string pageSize = null, string queryId = null, string fromIndex = null, string toIndex = null)
+        {
+            var localVarPath = "/refunds";
+            var localVarPathParams = new Dictionary<String, String>();
+            var localVarQueryParams = new List<KeyValuePair<String, String>>();
+            var localVarHeaderParams = new Dictionary<String, String>(Configuration.DefaultHeader);
+            var localVarFormParams = new List<KeyValuePair<String, String>>();
+            var localVarFileParams = new Dictionary<String, FileParameter>();
+            Object localVarPostBody = null;
+
+            // to determine the Content-Type header
+            String[] localVarHttpContentTypes = new String[] {
+            };
+            String localVarHttpContentType = Configuration.ApiClient.SelectHeaderContentType(localVarHttpContentTypes);
+
+            // to determine the Accept header
+            String[] localVarHttpHeaderAccepts = new String[] {
+                "application/json"
+            };
+            String localVarHttpHeaderAccept = Configuration.ApiClient.SelectHeaderAccept(localVarHttpHeaderAccepts);
+            if (localVarHttpHeaderAccept != null)
+                localVarHeaderParams.Add("Accept", localVarHttpHeaderAccept);
+
+            if (idCustomer != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "id_customer", idCustomer)); // query parameter
+            if (confirmationNumber != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "confirmation_number", confirmationNumber)); // query parameter
+            if (status != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("multi", "status", status)); // query parameter
+            if (fromDate != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "from_date", fromDate)); // query parameter
+            if (toDate != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "to_date", toDate)); // query parameter
+            if (pageSize != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "page_size", pageSize)); // query parameter
+            if (queryId != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "query_id", queryId)); // query parameter
+            if (fromIndex != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "from_index", fromIndex)); // query parameter
+            if (toIndex != null) localVarQueryParams.AddRange(Configuration.ApiClient.ParameterToKeyValuePairs("", "to_index", toIndex)); // query parameter
+            if (channel != null) localVarHeaderParams.Add("channel", Configuration.ApiClient.ParameterToString(channel)); // header parameter
+            if (clientKey != null) localVarHeaderParams.Add("client_key", Configuration.ApiClient.ParameterToString(clientKey)); // header parameter
+            if (product != null) localVarHeaderParams.Add("product", Configuration.ApiClient.ParameterToString(product)); // header parameter
+            if (timestamp != null) localVarHeaderParams.Add("timestamp", Configuration.ApiClient.ParameterToString(timestamp)); // header parameter
+            if (idempotentRequestKey != null) localVarHeaderParams.Add("idempotent_request_key", Configuration.ApiClient.ParameterToString(idempotentRequestKey)); // header parameter
+            if (requestorType != null) localVarHeaderParams.Add("requestor_type", Configuration.ApiClient.ParameterToString(requestorType)); // header parameter
+            if (requestor != null) localVarHeaderParams.Add("requestor", Configuration.ApiClient.ParameterToString(requestor)); // header parameter
+            if (xOPAYHeaders != null) localVarHeaderParams.Add("X-OPAY-Headers", Configuration.ApiClient.ParameterToString(xOPAYHeaders)); // header parameter
+            if (traceId != null) localVarHeaderParams.Add("trace_id", Configuration.ApiClient.ParameterToString(traceId)); // header parameter
+
+            // make the HTTP request
+            IRestResponse localVarResponse = (IRestResponse) Configuration.ApiClient.CallApi(localVarPath,
+                Method.GET, localVarQueryParams, localVarPostBody, localVarHeaderParams, localVarFormParams, localVarFileParams,
+                localVarPathParams, localVarHttpContentType);
+
+            int localVarStatusCode = (int) localVarResponse.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("RetrieveRefunds", localVarResponse,
+                    localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()));
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<RefundsResponse>(localVarStatusCode,
+                localVarResponse.Headers.ToDictionary(x => x.Name, x => x.Value.ToString()),
+                (RefundsResponse) Configuration.ApiClient.Deserialize(localVarResponse, typeof(RefundsResponse)));
+        }
+    }
+}

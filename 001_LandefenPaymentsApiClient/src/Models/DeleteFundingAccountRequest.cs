@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace Landefen.PaymentsApi.Client.Models
+{
+    /// <summary>
+    /// The body of a delete-funding-account request: the fields of <see cref="FundingAccountResponse" />.
+    /// </summary>
+    [DataContract]
+    public class DeleteFundingAccountRequest : FundingAccountResponse
+    {
+    }
+
+}
