@@ -44,6 +44,10 @@ namespace LandefenApiStandIn
                 await next(context);
             });
             PayoutsRoutes.Map(app, store);
+            PaymentsCustomerRoutes.Map(app, store);
+            PaymentsFundingAccountRoutes.Map(app, store);
+            PaymentsPaymentRoutes.Map(app, store);
+            PaymentsSetupRoutes.Map(app, store);
             return app;
         }
 
