@@ -1,12 +1,230 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 
 namespace LandefenApiStandIn
 {
-    /// <summary>The /payments/v1 routes of payments, simple payments, recorded payments, refunds and payment authorizations.</summary>
+    /// <summary>
+    /// The /payments/v1 routes of payments, simple payments, recorded payments, refunds and payment
+    /// authorizations. A payment belongs to a customer ("id_customer") and is funded by one of the
+    /// customer's funding accounts ("id_funding_account"); a fee sent with it is stored in "fees"
+    /// with its own id and answered inside the payment. A refund is computed from its payment. The
+    /// upper-case path ids a client puts in a body (ID_CUSTOMER, ID_PAYMENT, ...) are not stored.
+    /// </summary>
     public static class PaymentsPaymentRoutes
     {
+        const string Root = "/payments/v1";
+
         public static void Map(WebApplication app, Store store)
         {
+            var api = app.MapGroup(Root);
+
+            api.MapPost("/customers/{ID_CUSTOMER}/payments", async (string ID_CUSTOMER, HttpRequest request) =>
+            {
+                var body = await Http.Body(request);
+                if (store.Find("customers", ID_CUSTOMER) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
+                string idFundingAccount = (string)body["id_funding_account"] ?? (string)body["funding_account"]?["id"];
+                if (idFundingAccount != null && Owned(store, "fundingaccounts", ID_CUSTOMER, idFundingAccount) == null)
+                    return Http.NotFound("Funding account", "id_funding_account");
+                return Http.Json(CreatePayment(store, body, ID_CUSTOMER, idFundingAccount), 201);
+            });
+            api.MapGet("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
+                UnderCustomer(store, ID_CUSTOMER, () => Found(Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT), "Payment", "ID_PAYMENT")));
+            api.MapPut("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
+            {
+                var changes = Clean(await Http.Body(request));
+                return UnderCustomer(store, ID_CUSTOMER, () => Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT) == null
+                    ? Http.NotFound("Payment", "ID_PAYMENT")
+                    : Http.Json(store.Merge("payments", ID_PAYMENT, changes)));
+            });
+            // A deleted payment is kept, marked deleted and canceled, as the delete answer tells.
+            api.MapDelete("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
+                UnderCustomer(store, ID_CUSTOMER, () =>
+                {
+                    if (Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT) == null) return Http.NotFound("Payment", "ID_PAYMENT");
+                    var payment = store.Merge("payments", ID_PAYMENT, new JsonObject { ["status"] = "CANCELED", ["deleted"] = "true" });
+                    return Http.Json(new JsonObject { ["id"] = ID_PAYMENT, ["url"] = (string)payment["url"], ["status"] = "CANCELED", ["deleted"] = "true" });
+                }));
+            api.MapGet("/payments", (HttpRequest request) =>
+            {
+                // The service needs the funding account to search by customer account or method.
+                if (request.Query["id_funding_account"].Count == 0 && (request.Query["id_customer_account"].Count > 0 || request.Query["payment_method"].Count > 0))
+                    return Http.Error(400, "invalid_request", "id_funding_account is required with id_customer_account or payment_method", "id_funding_account");
+                return List(request, store, "payments", "payment_date",
+                    "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_schedule_type", "payment_method");
+            });
+
+            // A simple payment carries its customer and funding account instead of naming stored ones.
+            api.MapPost("/payments", async (HttpRequest request) =>
+            {
+                var body = await Http.Body(request);
+                return Http.Json(CreatePayment(store, body, (string)body["customer"]?["id"], (string)body["funding_account"]?["id"]), 201);
+            });
+
+            api.MapPost("/recordedpayments", async (HttpRequest request) =>
+            {
+                var body = Clean(await Http.Body(request));
+                body["status"] ??= "RECORDED";
+                string id = (string)store.Create("recordedpayments", body, "rpy")["id"];
+                return Http.Json(store.Merge("recordedpayments", id, Stamp(Root + "/recordedpayments/" + id, id)), 201);
+            });
+            api.MapDelete("/recordedpayments/{ID_PAYMENT}", (string ID_PAYMENT) =>
+                store.Remove("recordedpayments", ID_PAYMENT) == null ? Http.NotFound("Recorded payment", "ID_PAYMENT") : Results.NoContent());
+
+            api.MapPost("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}/refunds", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
+            {
+                var body = Clean(await Http.Body(request));
+                return UnderCustomer(store, ID_CUSTOMER, () =>
+                {
+                    var payment = Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT);
+                    return payment == null ? Http.NotFound("Payment", "ID_PAYMENT") : CreateRefund(store, body, payment);
+                });
+            });
+            api.MapGet("/customers/{ID_CUSTOMER}/refunds/{ID_REFUND}", (string ID_CUSTOMER, string ID_REFUND) =>
+                UnderCustomer(store, ID_CUSTOMER, () => Found(Owned(store, "refunds", ID_CUSTOMER, ID_REFUND), "Refund", "ID_REFUND")));
+            api.MapGet("/refunds", (HttpRequest request) =>
+                List(request, store, "refunds", "refund_date", "id_customer", "confirmation_number", "status"));
+
+            api.MapPost("/paymentauthorizations", async (HttpRequest request) =>
+            {
+                var body = await Http.Body(request);
+                string idCustomer = (string)body["ID_CUSTOMER"] ?? (string)body["id_customer"];
+                if (idCustomer == null || store.Find("customers", idCustomer) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
+                var stored = Clean(body);
+                stored["id_customer"] = idCustomer;
+                stored["status"] = "ACTIVE";
+                string id = (string)store.Create("paymentauthorizations", stored, "pau")["id"];
+                var authorization = store.Merge("paymentauthorizations", id,
+                    new JsonObject { ["url"] = Root + "/customers/" + idCustomer + "/paymentauthorizations/" + id });
+                authorization["ID_CUSTOMER"] = idCustomer;
+                authorization["ID_AUTHORIZATION"] = id;
+                return Http.Json(authorization, 201);
+            });
+            api.MapDelete("/customers/{ID_CUSTOMER}/paymentauthorizations/{ID_AUTHORIZATION}", (string ID_CUSTOMER, string ID_AUTHORIZATION) =>
+                UnderCustomer(store, ID_CUSTOMER, () =>
+                {
+                    if (Owned(store, "paymentauthorizations", ID_CUSTOMER, ID_AUTHORIZATION) == null)
+                        return Http.NotFound("Payment authorization", "ID_AUTHORIZATION");
+                    store.Merge("paymentauthorizations", ID_AUTHORIZATION, new JsonObject { ["status"] = "CANCELLED" });
+                    return Results.NoContent();
+                }));
+        }
+
+        /// <summary>
+        /// Stores a payment of the customer (when known) with its url, status and confirmation
+        /// number; a fee sent with it goes to "fees" and the payment answers with the fee's id.
+        /// </summary>
+        static JsonObject CreatePayment(Store store, JsonObject body, string idCustomer, string idFundingAccount)
+        {
+            var stored = Clean(body);
+            stored["id_customer"] = idCustomer;
+            stored["id_funding_account"] = idFundingAccount;
+            stored["status"] ??= "SCHEDULED";
+            var fee = stored["fee"] as JsonObject;
+            stored.Remove("fee");
+            string id = (string)store.Create("payments", stored, "pay")["id"];
+            string url = idCustomer == null ? Root + "/payments/" + id : Root + "/customers/" + idCustomer + "/payments/" + id;
+            var changes = Stamp(url, id);
+            if (fee != null)
+            {
+                fee["id_customer"] = idCustomer;
+                fee["id_payment"] = id;
+                string idFee = (string)store.Create("fees", fee, "fee")["id"];
+                fee = store.Merge("fees", idFee, new JsonObject { ["url"] = Root + "/customers/" + idCustomer + "/fees/" + idFee });
+                changes["fee"] = new JsonObject { ["id"] = idFee, ["url"] = (string)fee["url"], ["fee_type"] = (string)fee["fee_type"], ["fee_amount"] = (string)fee["fee_amount"] };
+            }
+            return store.Merge("payments", id, changes);
+        }
+
+        /// <summary>
+        /// A refund of the payment: by default its whole amount; refunds of one payment may not
+        /// add up to more than it. The refund names its payment as source_payment.
+        /// </summary>
+        static IResult CreateRefund(Store store, JsonObject body, JsonObject payment)
+        {
+            string idPayment = (string)payment["id"], idCustomer = (string)payment["id_customer"];
+            decimal paid = Amount(payment["amount"]);
+            decimal refunded = store.All("refunds").Where(r => (string)r["id_payment"] == idPayment).Sum(r => Amount(r["refund_amount"]));
+            decimal amount = body["refund_amount"] == null ? paid - refunded : Amount(body["refund_amount"]);
+            if (amount <= 0 || refunded + amount > paid)
+                return Http.Error(400, "invalid_refund_amount", "The refund amount exceeds what is left of the payment", "refund_amount");
+            body["refund_amount"] = amount.ToString("0.00", CultureInfo.InvariantCulture);
+            body["refund_type"] = amount == paid ? "FULL" : "PARTIAL";
+            body["refund_date"] ??= DateTime.UtcNow.ToString("yyyy-MM-dd");
+            body["status"] ??= "PENDING";
+            body["id_customer"] = idCustomer;
+            body["id_payment"] = idPayment;
+            body["source_payment"] = new JsonObject
+            {
+                ["id"] = idPayment,
+                ["url"] = (string)payment["url"],
+                ["customer"] = new JsonObject { ["id"] = idCustomer },
+                ["funding_account"] = new JsonObject { ["id"] = (string)payment["id_funding_account"] }
+            };
+            string id = (string)store.Create("refunds", body, "rfd")["id"];
+            return Http.Json(store.Merge("refunds", id, Stamp(Root + "/customers/" + idCustomer + "/refunds/" + id, id)), 201);
+        }
+
+        /// <summary>
+        /// The records matching each filter sent (top-level fields; repeated or comma-separated
+        /// values are alternatives) and lying between from_date and to_date (inclusive, compared on
+        /// dateField), paged by Http.Page.
+        /// </summary>
+        static IResult List(HttpRequest request, Store store, string collection, string dateField, params string[] filters)
+        {
+            string from = request.Query["from_date"], to = request.Query["to_date"];
+            var records = store.All(collection).Where(record =>
+                filters.All(name =>
+                {
+                    var wanted = request.Query[name].SelectMany(v => v.Split(',')).Select(v => v.Trim()).ToList();
+                    return wanted.Count == 0 || wanted.Any(v => string.Equals(record[name]?.ToString(), v, StringComparison.OrdinalIgnoreCase));
+                })
+                && (string.IsNullOrEmpty(from) || string.CompareOrdinal(Date(record[dateField]), from.Substring(0, Math.Min(10, from.Length))) >= 0)
+                && (string.IsNullOrEmpty(to) || string.CompareOrdinal(Date(record[dateField]), to.Substring(0, Math.Min(10, to.Length))) <= 0));
+            return Http.Page(request, store, records);
+        }
+
+        static string Date(JsonNode value)
+        {
+            string text = (string)value ?? "";
+            return text.Length > 10 ? text.Substring(0, 10) : text;
+        }
+
+        static decimal Amount(JsonNode value)
+        {
+            return decimal.TryParse(value?.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : 0;
+        }
+
+        static JsonObject Stamp(string url, string id)
+        {
+            return new JsonObject { ["url"] = url, ["confirmation_number"] = "CNF-" + id.ToUpperInvariant() };
+        }
+
+        /// <summary>The body without the upper-case path ids (ID_CUSTOMER, ID_PAYMENT, ...) a client puts in it.</summary>
+        static JsonObject Clean(JsonObject body)
+        {
+            foreach (var name in body.Select(field => field.Key).Where(key => key.StartsWith("ID_", StringComparison.Ordinal)).ToList())
+                body.Remove(name);
+            return body;
+        }
+
+        static JsonObject Owned(Store store, string collection, string idCustomer, string id)
+        {
+            var record = store.Find(collection, id);
+            return record != null && (string)record["id_customer"] == idCustomer ? record : null;
+        }
+
+        static IResult UnderCustomer(Store store, string idCustomer, Func<IResult> then)
+        {
+            return store.Find("customers", idCustomer) == null ? Http.NotFound("Customer", "ID_CUSTOMER") : then();
+        }
+
+        static IResult Found(JsonObject record, string what, string field)
+        {
+            return record == null ? Http.NotFound(what, field) : Http.Json(record);
         }
     }
 }

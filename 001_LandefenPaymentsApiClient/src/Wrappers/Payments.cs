@@ -194,6 +194,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
                 // show up here.
                 paymentScheduleType = _paymentScheduleType;
             }
+            List<string> _paymentMethod = PaymentsFilterMap["payment_method"];
+            if (_paymentMethod != null && _paymentMethod.Count > 0)
+            {
+                paymentMethod = _paymentMethod;
+            }
             List<string> _fromDate = PaymentsFilterMap["from_date"];
             if (_fromDate != null && _fromDate.Count > 0)
             {

@@ -16,6 +16,30 @@ public class SimplePayment : Base
 		/// DataMember.
 		/// </summary>
 		public string SaveFundingAccount;
+    		[DataMember(Name="id")]
+		public string Id;
+    		[DataMember(Name="url")]
+		public string Url;
+    		[DataMember(Name="status")]
+		public string Status;
+    		[DataMember(Name="confirmation_number")]
+		public string ConfirmationNumber;
+    		[DataMember(Name="payment_amount_type")]
+		public string PaymentAmountType;
+    		[DataMember(Name="amount")]
+		public string Amount;
+    		[DataMember(Name="payment_date")]
+		public string PaymentDate;
+    		[DataMember(Name="payment_method")]
+		public string PaymentMethod;
+		/// <summary>
+		/// The payer and the account that funds the payment, sent whole: a simple payment needs
+		/// neither to be stored first.
+		/// </summary>
+    		[DataMember(Name="customer")]
+		public Customer Customer;
+    		[DataMember(Name="funding_account")]
+		public FundingAccount FundingAccount;
 
 		public SimplePayment() {
 		 }
@@ -35,6 +59,36 @@ public class SimplePayment : Base
                    base.VideChannel(channel);
                    return this;
               }
+
+         /// <summary>
+         /// Sets all four values at once; a null argument clears that field.
+         /// </summary>
+         public SimplePayment WithDetails(string paymentAmountType, string amount, string paymentDate, string paymentMethod)
+         {
+             this.PaymentAmountType = paymentAmountType;
+             this.Amount = amount;
+             this.PaymentDate = paymentDate;
+             this.PaymentMethod = paymentMethod;
+             return this;
+         }
+
+         public SimplePayment WithCustomer(Customer customer)
+         {
+             this.Customer = customer;
+             return this;
+         }
+
+         public SimplePayment FromAccount(FundingAccount fundingAccount)
+         {
+             this.FundingAccount = fundingAccount;
+             return this;
+         }
+
+         public SimplePayment CreatedBy(string requestor, string requestorType)
+         {
+             RequestedBy(requestor, requestorType);
+             return this;
+         }
 
 
 		/// <summary>

@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Landefen.PaymentsApi.Client.Api;
+using Landefen.PaymentsApi.Client.Client;
+using Landefen.PaymentsApi.Client.Wrappers;
+using Xunit;
+using PaymentList = Landefen.PaymentsApi.Client.Wrappers.Payments;
+
+namespace Landefen.Clients.Tests
+{
+    /// <summary>
+    /// Jobs 5 to 9: payments, simple payment, recorded payments, refunds and payment
+    /// authorizations, and one asynchronous PaymentApi call.
+    /// </summary>
+    public class PaymentsPaymentTests
+    {
+        static Payment NewPayment(string idCustomer, string idFundingAccount, string amount, string date, string method)
+        {
+            return new Payment { PaymentMethod = method }.ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
+                .ForCustomer(idCustomer).FromAccount(new FundingAccount(idFundingAccount))
+                .WithDetails("fixed", amount, date, null, null);
+        }
+
+        static Payment Read(string idCustomer, string idPayment)
+        {
+            return new Payment(idPayment).ForClient(Payments.ClientKey).RetrievedBy("tester", "api").ForCustomer(idCustomer)
+                .Get(Payments.Context(), "false", Payments.EndPoint);
+        }
+
+        static PaymentList Find(string idCustomer, params string[] filters)
+        {
+            var map = new MultiMap<string>();
+            for (int i = 0; i < filters.Length; i += 2) map.Add(filters[i], filters[i + 1]);
+            return new PaymentList().ForClient(Payments.ClientKey).RetrievedBy("tester", "api").ForCustomer(idCustomer).FindBy(map)
+                .Get(Payments.Context(), "false", Payments.EndPoint);
+        }
+
+        static Refund NewRefund(string idCustomer, string idPayment, string amount)
+        {
+            return new Refund().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
+                .ForCustomer(idCustomer).ForPayment(idPayment).WithDetails(amount)
+                .Create(Payments.Context(), "false", Payments.EndPoint);
+        }
+
+        [Fact]
+        public void PaymentIsCreatedReadUpdatedListedAndDeleted()
+        {
+            var customer = Payments.NewCustomer();
+            var account = Payments.NewFundingAccount(customer.Id);
+            var created = NewPayment(customer.Id, account.Id, "100.00", "2030-03-01", "ach")
+                .WithFee(new Fee("1.50")).WithCustomFields(new Dictionary<string, string> { { "invoice", "INV-7" } })
+                .Create(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(201, created.GetHttpStatusCode());
+            Assert.Equal(new[] { "SCHEDULED", customer.Id, account.Id, "ach" }, new[] { created.Status, created.IdCustomer, created.IdFundingAccount, created.PaymentMethod });
+            Assert.NotNull(created.Fee.Id);
+
+            var read = Read(customer.Id, created.Id);
+            Assert.Equal(new[] { "100.00", "2030-03-01", "1.50", created.Fee.Id, "INV-7" },
+                new[] { read.Amount, read.PaymentDate, read.Fee.FeeAmount, read.Fee.Id, read.CustomFields["invoice"] });
+
+            var updated = new Payment(created.Id).ForClient(Payments.ClientKey).UpdatedBy("tester", "api").ForCustomer(customer.Id)
+                .WithMemo("rent").Update(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(new[] { "rent", "100.00" }, new[] { updated.Comments, updated.Amount });
+
+            Assert.Equal(created.Id, Assert.Single(Find(customer.Id).List).Id);
+
+            var deleted = new Payment(created.Id).ForClient(Payments.ClientKey).DeletedBy("tester", "api").ForCustomer(customer.Id)
+                .Delete(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal("true", deleted.Deleted);
+            Assert.Equal("CANCELED", Read(customer.Id, created.Id).Status);
+        }
+
+        [Fact]
+        public void PaymentsAreFoundByEachFilterAndPaged()
+        {
+            var customer = Payments.NewCustomer();
+            var account = Payments.NewFundingAccount(customer.Id);
+            var other = Payments.NewFundingAccount(customer.Id, "5500000000000004");
+            var first = NewPayment(customer.Id, account.Id, "10.00", "2030-01-10", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
+            var second = NewPayment(customer.Id, account.Id, "20.00", "2030-02-10", "card").WithStatus("FUNDED").Create(Payments.Context(), "false", Payments.EndPoint);
+            var third = NewPayment(customer.Id, other.Id, "30.00", "2030-03-10", "ach").WithStatus("PENDING");
+            third.PaymentScheduleType = "RECURRING";
+            third = third.Create(Payments.Context(), "false", Payments.EndPoint);
+
+            string Ids(PaymentList found) => string.Join(",", found.List.Select(p => p.Id));
+            Assert.Equal(first.Id + "," + second.Id, Ids(Find(customer.Id, "id_funding_account", account.Id)));
+            Assert.Equal(second.Id, Ids(Find(customer.Id, "status", "FUNDED")));
+            Assert.Equal(first.Id + "," + third.Id, Ids(Find(customer.Id, "status", "SCHEDULED", "status", "PENDING")));
+            Assert.Equal(third.Id, Ids(Find(customer.Id, "payment_schedule_type", "RECURRING")));
+            Assert.Equal(second.Id, Ids(Find(customer.Id, "id_funding_account", account.Id, "payment_method", "card")));
+            Assert.Equal(second.Id + "," + third.Id, Ids(Find(customer.Id, "from_date", "2030-02-01", "to_date", "2030-03-10")));
+
+            var page = Find(customer.Id, "page_size", "2");
+            Assert.Equal(new[] { "3", "true", first.Id + "," + second.Id }, new[] { page.TotalResultsCount, page.HasMoreResults, Ids(page) });
+            var rest = Find(null, "query_id", page.QueryId, "from_index", "3", "to_index", "3");
+            Assert.Equal(third.Id, Ids(rest));
+        }
+
+        [Fact]
+        public void SimplePaymentIsMadeFromTheDetailsItCarries()
+        {
+            var customer = Payments.NewCustomer();
+            var made = new SimplePayment().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
+                .WithDetails("fixed", "42.00", "2030-04-01", "card")
+                .WithCustomer(new Customer(customer.Id))
+                .FromAccount(new FundingAccount().WithDetails("Ada Lovelace", null, "4000056655665556", "credit", null, "123", "2031-12", "personal"))
+                .Create(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(201, made.GetHttpStatusCode());
+            Assert.Equal(new[] { "42.00", "card", "SCHEDULED" }, new[] { made.Amount, made.PaymentMethod, made.Status });
+            Assert.NotNull(made.ConfirmationNumber);
+
+            var read = Read(customer.Id, made.Id);
+            Assert.Equal(new[] { "42.00", "2030-04-01", "4000056655665556" }, new[] { read.Amount, read.PaymentDate, read.FundingAccount.AccountNumber });
+        }
+
+        [Fact]
+        public void RecordedPaymentIsRecordedAndDeleted()
+        {
+            var recorded = new RecordedPayment().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
+                .WithDetails("fixed", "75.00", "2030-05-01", "cash").WithReference("till-3")
+                .Create(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(201, recorded.GetHttpStatusCode());
+            Assert.Equal(new[] { "RECORDED", "75.00", "till-3" }, new[] { recorded.Status, recorded.Amount, recorded.PaymentReference });
+
+            RecordedPayment Delete() => new RecordedPayment(recorded.Id).ForClient(Payments.ClientKey).DeletedBy("tester", "api")
+                .Delete(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(204, Delete().GetHttpStatusCode());
+            Assert.Equal("404", Assert.Throws<LandefenApiException>(() => Delete()).HttpStatusCode);
+        }
+
+        [Fact]
+        public void RefundIsCreatedFromItsPaymentReadAndListed()
+        {
+            var customer = Payments.NewCustomer();
+            var account = Payments.NewFundingAccount(customer.Id);
+            var payment = NewPayment(customer.Id, account.Id, "100.00", "2030-03-01", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
+
+            var refund = NewRefund(customer.Id, payment.Id, "40.00");
+            Assert.Equal(201, refund.GetHttpStatusCode());
+            Assert.Equal(new[] { "40.00", "PARTIAL", payment.Id }, new[] { refund.RefundAmount, refund.RefundType, refund.SourcePayment.Id });
+
+            var read = new Refund(refund.Id).ForClient(Payments.ClientKey).RetrievedBy("tester", "api").ForCustomer(customer.Id)
+                .Get(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(new[] { "40.00", refund.ConfirmationNumber }, new[] { read.RefundAmount, read.ConfirmationNumber });
+
+            var listed = new Refunds { idCustomer = customer.Id }.ForClient(Payments.ClientKey).Get(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(refund.Id, Assert.Single(listed.List).Id);
+        }
+
+        [Fact]
+        public void RefundsAddUpToAtMostTheirPayment()
+        {
+            var customer = Payments.NewCustomer();
+            var account = Payments.NewFundingAccount(customer.Id);
+            var payment = NewPayment(customer.Id, account.Id, "100.00", "2030-03-01", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
+
+            NewRefund(customer.Id, payment.Id, "60.00");
+            var tooMuch = Assert.Throws<LandefenApiException>(() => NewRefund(customer.Id, payment.Id, "50.00"));
+            Assert.Equal("400", tooMuch.HttpStatusCode);
+            Assert.Equal("refund_amount", tooMuch.Body.GetErrors().Single().GetField());
+            Assert.Equal("40.00", NewRefund(customer.Id, payment.Id, null).RefundAmount);
+        }
+
+        [Fact]
+        public void PaymentAuthorizationIsCreatedAndCancelled()
+        {
+            var customer = Payments.NewCustomer();
+            var created = new PaymentAuthorization { ID_CUSTOMER = customer.Id }.ForClient(Payments.ClientKey).VideChannel(Payments.Channel)
+                .Create(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(201, created.GetHttpStatusCode());
+            Assert.Equal(customer.Id, created.GetID_CUSTOMER());
+            Assert.NotNull(created.GetID_AUTHORIZATION());
+
+            var cancelled = created.ForClient(Payments.ClientKey).Cancel(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(204, cancelled.GetHttpStatusCode());
+        }
+
+        [Fact]
+        public async Task PaymentIsReadThroughTheAsyncApi()
+        {
+            var customer = Payments.NewCustomer();
+            var account = Payments.NewFundingAccount(customer.Id);
+            var payment = NewPayment(customer.Id, account.Id, "12.34", "2030-06-01", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
+            var api = new PaymentApi(new Configuration { BasePath = Payments.EndPoint, ClientApiKey = StandIn.ApiKey, ClientSigKey = "test-secret", Algorithm = "OPAY1-HMAC-SHA256" });
+            Task<ApiResponse<Landefen.PaymentsApi.Client.Models.PaymentResponse>> Get(string id) =>
+                api.GetPaymentAsyncWithHttpInfo(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-1", "api", "tester", id, customer.Id);
+
+            var read = await Get(payment.Id);
+            Assert.Equal(200, read.StatusCode);
+            Assert.Equal(new[] { "12.34", account.Id }, new[] { read.Data.Amount, read.Data.IdFundingAccount });
+            Assert.Equal(404, (await Assert.ThrowsAsync<ApiException>(() => Get("pay-0"))).ErrorCode);
+        }
+
+        [Fact]
+        public void CallsOnUnknownParentsOrWithMissingFiltersFail()
+        {
+            var customer = Payments.NewCustomer();
+            var stranger = Payments.NewCustomer();
+            var foreignAccount = Payments.NewFundingAccount(stranger.Id);
+            var cases = new (Action call, string status, string field)[]
+            {
+                (() => NewPayment("cus-0", null, "1.00", null, null).Create(Payments.Context(), "false", Payments.EndPoint), "404", "ID_CUSTOMER"),
+                (() => NewPayment(customer.Id, foreignAccount.Id, "1.00", null, null).Create(Payments.Context(), "false", Payments.EndPoint), "404", "id_funding_account"),
+                (() => NewRefund(customer.Id, "pay-0", "1.00"), "404", "ID_PAYMENT"),
+                (() => new PaymentAuthorization("pau-0") { ID_CUSTOMER = customer.Id }.ForClient(Payments.ClientKey).Cancel(Payments.Context(), "false", Payments.EndPoint), "404", "ID_AUTHORIZATION"),
+                (() => Find(customer.Id, "payment_method", "ach"), "400", "id_funding_account"),
+            };
+            foreach (var (call, status, field) in cases)
+            {
+                var error = Assert.Throws<LandefenApiException>(call);
+                Assert.Equal(status, error.HttpStatusCode);
+                Assert.Equal(field, error.Body.GetErrors().Single().GetField());
+            }
+        }
+    }
+}
