@@ -53,8 +53,8 @@ namespace LandefenApiStandIn
         /// Filters records by each named filter the request sends (query string or form), then
         /// pages them. A filter matches a record holding a field of that name, at any depth, whose
         /// value is one of the comma-separated values sent. A query_id reads a saved search again;
-        /// from_index and to_index (1-based, inclusive) choose the page, else page_size from the
-        /// first record.
+        /// from_index and to_index (zero based, inclusive, as the clients document them) choose the
+        /// page, else page_size from the first record.
         /// </summary>
         public static IResult Page(HttpRequest request, Store store, IEnumerable<JsonObject> records, params string[] filters)
         {
@@ -79,18 +79,18 @@ namespace LandefenApiStandIn
 
             int total = matches.Count;
             int pageSize = int.TryParse(Param("page_size"), out var size) && size > 0 ? size : 25;
-            int from = int.TryParse(Param("from_index"), out var f) && f > 0 ? f : 1;
+            int from = int.TryParse(Param("from_index"), out var f) && f >= 0 ? f : 0;
             int to = int.TryParse(Param("to_index"), out var t) && t >= from ? t : from + pageSize - 1;
-            to = Math.Min(to, total);
-            var list = new JsonArray(matches.Skip(from - 1).Take(Math.Max(0, to - from + 1)).Select(r => r.DeepClone()).ToArray());
+            to = Math.Min(to, total - 1);
+            var list = new JsonArray(matches.Skip(from).Take(Math.Max(0, to - from + 1)).Select(r => r.DeepClone()).ToArray());
             return Json(new JsonObject
             {
                 ["list"] = list,
                 ["total_results_count"] = total,
-                ["has_more_results"] = to < total,
+                ["has_more_results"] = to < total - 1,
                 ["page_size"] = pageSize,
-                ["from_index"] = total == 0 ? 0 : from,
-                ["to_index"] = to,
+                ["from_index"] = from,
+                ["to_index"] = Math.Max(to, from),
                 ["query_id"] = queryId,
                 ["url"] = request.Path.Value
             });

@@ -88,7 +88,7 @@ namespace Landefen.Clients.Tests
                 .FindBy(Filters("account_number", accountNumber, "page_size", "1"))
                 .Get(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(first.Id, Assert.Single(page.List).Id);
-            Assert.Equal(new[] { "2", "true", "1" }, new[] { page.TotalResultsCount, page.HasMoreResults.ToLowerInvariant(), page.ToIndex });
+            Assert.Equal(new[] { "2", "true", "0" }, new[] { page.TotalResultsCount, page.HasMoreResults.ToLowerInvariant(), page.ToIndex });
         }
 
         [Fact]
@@ -132,7 +132,7 @@ namespace Landefen.Clients.Tests
             Assert.Equal(renewed.Id, Assert.Single(active.List).Id);
 
             var first = Accounts().FindBy(Filters("page_size", "1")).Get(Payments.Context(), "false", Payments.EndPoint);
-            var second = Accounts().FindBy(Filters("query_id", first.QueryId, "from_index", "2", "to_index", "2"))
+            var second = Accounts().FindBy(Filters("query_id", first.QueryId, "from_index", "1", "to_index", "1"))
                 .GetPage(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal("2", first.TotalResultsCount);
             Assert.Equal(accountNumber + "9", Assert.Single(second.List).AccountNumber);

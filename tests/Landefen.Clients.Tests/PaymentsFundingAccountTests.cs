@@ -86,10 +86,10 @@ namespace Landefen.Clients.Tests
             Assert.Equal(new[] { first, second }, Ids(firstPage));
             Assert.Equal("4", firstPage.GetTotalResultsCount());
 
-            var lastPage = Accounts(idCustomer, "query_id", firstPage.GetQueryId(), "from_index", "3", "to_index", "4")
+            var lastPage = Accounts(idCustomer, "query_id", firstPage.GetQueryId(), "from_index", "2", "to_index", "3")
                 .GetPage(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(new[] { third, fourth }, Ids(lastPage));
-            Assert.Equal("3", lastPage.GetFromIndex());
+            Assert.Equal("2", lastPage.GetFromIndex());
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace Landefen.Clients.Tests
 
             var page = Find(customer.Id, "page_size", "2");
             Assert.Equal(new[] { "3", "true", first.Id + "," + second.Id }, new[] { page.TotalResultsCount, page.HasMoreResults, Ids(page) });
-            var rest = Find(null, "query_id", page.QueryId, "from_index", "3", "to_index", "3");
+            var rest = Find(null, "query_id", page.QueryId, "from_index", "2", "to_index", "2");
             Assert.Equal(third.Id, Ids(rest));
         }
 

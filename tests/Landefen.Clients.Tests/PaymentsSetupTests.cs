@@ -84,7 +84,7 @@ namespace Landefen.Clients.Tests
             Assert.Equal(a.GetId(), Assert.Single(page.GetList()).GetId());
 
             var next = new PaymentSetups().ForClient(Payments.ClientKey).VideChannel(Payments.Channel)
-                .FindBy(Filters("query_id", page.GetQueryId(), "from_index", "2", "to_index", "2"))
+                .FindBy(Filters("query_id", page.GetQueryId(), "from_index", "1", "to_index", "1"))
                 .Get(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(b.GetId(), Assert.Single(next.GetList()).GetId());
         }

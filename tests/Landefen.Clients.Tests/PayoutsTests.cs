@@ -108,7 +108,7 @@ namespace Landefen.Clients.Tests
             Assert.True(page.Body.HasMoreResults);
 
             var next = service.RetrievePayeeAccountsPage(Request<object>(null, Map("ID_PAYEE", idPayee))
-                .WithQueryParams(Map("query_id", page.Body.QueryId, "from_index", "2", "to_index", "2")));
+                .WithQueryParams(Map("query_id", page.Body.QueryId, "from_index", "1", "to_index", "1")));
             Assert.Equal(second, next.Body.List.Single().Id);
             Assert.False(next.Body.HasMoreResults);
         }
@@ -134,7 +134,7 @@ namespace Landefen.Clients.Tests
             var list = service.RetrievePayouts(Request<object>().WithFormParams(Map("id_payee", idPayee)).WithQueryParams(Map("page_size", "1")));
             Assert.Equal(2, list.Body.TotalResultsCount);
             Assert.Equal("CANCELLED", list.Body.List.Single().Status);
-            var next = service.RetrievePayoutsPage(Request<object>().WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "2", "to_index", "2")));
+            var next = service.RetrievePayoutsPage(Request<object>().WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "1", "to_index", "1")));
             Assert.Equal("7.00", next.Body.List.Single().Amount);
 
             var simple = service.CreateSimpleBankPayout(Request(new SimpleBankPayoutRequest { Amount = "3.00", AccountNumber = "4444", AbaRoutingNumber = "011000015" }));
@@ -166,7 +166,7 @@ namespace Landefen.Clients.Tests
 
             var list = service.RetrievePayoutSetups(Request<object>().WithFormParams(Map("id_payee", idPayee)).WithQueryParams(Map("page_size", "1")));
             Assert.Equal("25.00", list.Body.List.Single().Amount);
-            var next = service.RetrievePayoutSetupsPage(Request<object>().WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "2", "to_index", "2")));
+            var next = service.RetrievePayoutSetupsPage(Request<object>().WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "1", "to_index", "1")));
             Assert.Equal("30.00", next.Body.List.Single().Amount);
 
             service.DeletePayoutSetup(Request(new DeletePayoutSetupRequest(), setupPath));
@@ -194,7 +194,7 @@ namespace Landefen.Clients.Tests
             Assert.Equal(2, list.Body.TotalResultsCount);
             Assert.Equal("PERSONAL", list.Body.List.Single().AccountSubtype);
             var next = service.RetrieveCreditAccountsPage(Request<object>(null, Map("ID_PAYEE", idPayee))
-                .WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "2", "to_index", "2")));
+                .WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "1", "to_index", "1")));
             Assert.Equal("7777", next.Body.List.Single().AccountNumber);
 
             service.DeleteCreditAccount(Request(new DeleteCreditAccountRequest(), accountPath));
