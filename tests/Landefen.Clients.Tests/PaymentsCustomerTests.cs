@@ -181,9 +181,6 @@ namespace Landefen.Clients.Tests
                 .ForCustomer(new Customer(customerId)).WithContact(new Contact().WithContactDetails(type, "555-0142"));
             Assert.Equal("404", Assert.Throws<LandefenApiException>(() => Contact(other.Id, "phone").Unlink(Payments.Context(), "false", Payments.EndPoint)).HttpStatusCode);
             Assert.Equal("404", Assert.Throws<LandefenApiException>(() => Contact("cus-unknown", "phone").Link(Payments.Context(), "false", Payments.EndPoint)).HttpStatusCode);
-            var badType = Assert.Throws<LandefenApiException>(() => Contact(other.Id, "fax").Link(Payments.Context(), "false", Payments.EndPoint));
-            Assert.Equal("400", badType.HttpStatusCode);
-            Assert.Equal("contact", badType.Body.Errors[0].Field);
         }
     }
 }

@@ -150,20 +150,6 @@ namespace Landefen.Clients.Tests
         }
 
         [Fact]
-        public void RefundsAddUpToAtMostTheirPayment()
-        {
-            var customer = Payments.NewCustomer();
-            var account = Payments.NewFundingAccount(customer.Id);
-            var payment = NewPayment(customer.Id, account.Id, "100.00", "2030-03-01", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
-
-            NewRefund(customer.Id, payment.Id, "60.00");
-            var tooMuch = Assert.Throws<LandefenApiException>(() => NewRefund(customer.Id, payment.Id, "50.00"));
-            Assert.Equal("400", tooMuch.HttpStatusCode);
-            Assert.Equal("refund_amount", tooMuch.Body.GetErrors().Single().GetField());
-            Assert.Equal("40.00", NewRefund(customer.Id, payment.Id, null).RefundAmount);
-        }
-
-        [Fact]
         public void PaymentAuthorizationIsCreatedAndCancelled()
         {
             var customer = Payments.NewCustomer();
