@@ -49,6 +49,31 @@ namespace LandefenApiStandIn
             return Error(404, "not_found", what + " not found", field);
         }
 
+        /// <summary>The record, or 404 naming what and field when there is none.</summary>
+        public static IResult Found(JsonObject record, string what, string field)
+        {
+            return record == null ? NotFound(what, field) : Json(record);
+        }
+
+        /// <summary>
+        /// Pages the records whose top-level fields match each filter sent in the query (repeated
+        /// or comma-separated values are alternatives) and, with a dateField, whose date lies
+        /// between from_date and to_date (inclusive, by the date part).
+        /// </summary>
+        public static IResult List(HttpRequest request, Store store, IEnumerable<JsonObject> records, string dateField, params string[] filters)
+        {
+            string Date(string text) => text == null ? null : text.Length > 10 ? text.Substring(0, 10) : text;
+            string from = Date(request.Query["from_date"]), to = Date(request.Query["to_date"]);
+            return Page(request, store, records.Where(record =>
+                filters.All(name =>
+                {
+                    var wanted = request.Query[name].SelectMany(v => v.Split(',')).Select(v => v.Trim()).ToList();
+                    return wanted.Count == 0 || wanted.Any(v => string.Equals(record[name]?.ToString(), v, StringComparison.OrdinalIgnoreCase));
+                })
+                && (dateField == null || string.IsNullOrEmpty(from) || string.CompareOrdinal(Date((string)record[dateField]) ?? "", from) >= 0)
+                && (dateField == null || string.IsNullOrEmpty(to) || string.CompareOrdinal(Date((string)record[dateField]) ?? "", to) <= 0)));
+        }
+
         /// <summary>
         /// Filters records by each named filter the request sends (query string or form), then
         /// pages them. A filter matches a record holding a field of that name, at any depth, whose

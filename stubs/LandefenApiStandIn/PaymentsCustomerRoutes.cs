@@ -173,9 +173,8 @@ namespace LandefenApiStandIn
         /// <summary>Runs then with the customer's stored account; 404 when the customer has no such account.</summary>
         static IResult Account(Store store, string idCustomer, string id, Func<JsonObject, IResult> then)
         {
-            var account = store.Find("customeraccounts", id);
-            return account == null || (string)account["id_customer"] != idCustomer
-                ? Http.NotFound("Customer account", "ID_CUSTOMER_ACCOUNT") : then(account);
+            var account = store.FindOwned("customeraccounts", id, "id_customer", idCustomer);
+            return account == null ? Http.NotFound("Customer account", "ID_CUSTOMER_ACCOUNT") : then(account);
         }
 
         static string AccountUrl(string idCustomer, string id)

@@ -79,7 +79,7 @@ namespace LandefenApiStandIn
         static IResult Under(Store store, string idCustomer, string idAccount, Func<IResult> then)
         {
             if (store.Find("customers", idCustomer) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
-            if (idAccount != null && (string)store.Find(Collection, idAccount)?["id_customer"] != idCustomer)
+            if (idAccount != null && store.FindOwned(Collection, idAccount, "id_customer", idCustomer) == null)
                 return Http.NotFound("Funding account", "ID_FUNDING_ACCOUNT");
             return then();
         }

@@ -27,16 +27,16 @@ namespace LandefenApiStandIn
                 var body = await Http.Body(request);
                 if (store.Find("customers", ID_CUSTOMER) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
                 string idFundingAccount = (string)body["id_funding_account"] ?? (string)body["funding_account"]?["id"];
-                if (idFundingAccount != null && Owned(store, "fundingaccounts", ID_CUSTOMER, idFundingAccount) == null)
+                if (idFundingAccount != null && store.FindOwned("fundingaccounts", idFundingAccount, "id_customer", ID_CUSTOMER) == null)
                     return Http.NotFound("Funding account", "id_funding_account");
                 return Http.Json(CreatePayment(store, body, ID_CUSTOMER, idFundingAccount), 201);
             });
             api.MapGet("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
-                UnderCustomer(store, ID_CUSTOMER, () => Found(Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT), "Payment", "ID_PAYMENT")));
+                UnderCustomer(store, ID_CUSTOMER, () => Http.Found(store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER), "Payment", "ID_PAYMENT")));
             api.MapPut("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
             {
                 var changes = Clean(await Http.Body(request));
-                return UnderCustomer(store, ID_CUSTOMER, () => Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT) == null
+                return UnderCustomer(store, ID_CUSTOMER, () => store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null
                     ? Http.NotFound("Payment", "ID_PAYMENT")
                     : Http.Json(store.Merge("payments", ID_PAYMENT, changes)));
             });
@@ -44,7 +44,7 @@ namespace LandefenApiStandIn
             api.MapDelete("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
                 UnderCustomer(store, ID_CUSTOMER, () =>
                 {
-                    if (Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT) == null) return Http.NotFound("Payment", "ID_PAYMENT");
+                    if (store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null) return Http.NotFound("Payment", "ID_PAYMENT");
                     var payment = store.Merge("payments", ID_PAYMENT, new JsonObject { ["status"] = "CANCELED", ["deleted"] = "true" });
                     return Http.Json(new JsonObject { ["id"] = ID_PAYMENT, ["url"] = (string)payment["url"], ["status"] = "CANCELED", ["deleted"] = "true" });
                 }));
@@ -53,7 +53,7 @@ namespace LandefenApiStandIn
                 // The service needs the funding account to search by customer account or method.
                 if (request.Query["id_funding_account"].Count == 0 && (request.Query["id_customer_account"].Count > 0 || request.Query["payment_method"].Count > 0))
                     return Http.Error(400, "invalid_request", "id_funding_account is required with id_customer_account or payment_method", "id_funding_account");
-                return List(request, store, "payments", "payment_date",
+                return Http.List(request, store, store.All("payments"), "payment_date",
                     "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_schedule_type", "payment_method");
             });
 
@@ -79,14 +79,14 @@ namespace LandefenApiStandIn
                 var body = Clean(await Http.Body(request));
                 return UnderCustomer(store, ID_CUSTOMER, () =>
                 {
-                    var payment = Owned(store, "payments", ID_CUSTOMER, ID_PAYMENT);
+                    var payment = store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER);
                     return payment == null ? Http.NotFound("Payment", "ID_PAYMENT") : CreateRefund(store, body, payment);
                 });
             });
             api.MapGet("/customers/{ID_CUSTOMER}/refunds/{ID_REFUND}", (string ID_CUSTOMER, string ID_REFUND) =>
-                UnderCustomer(store, ID_CUSTOMER, () => Found(Owned(store, "refunds", ID_CUSTOMER, ID_REFUND), "Refund", "ID_REFUND")));
+                UnderCustomer(store, ID_CUSTOMER, () => Http.Found(store.FindOwned("refunds", ID_REFUND, "id_customer", ID_CUSTOMER), "Refund", "ID_REFUND")));
             api.MapGet("/refunds", (HttpRequest request) =>
-                List(request, store, "refunds", "refund_date", "id_customer", "confirmation_number", "status"));
+                Http.List(request, store, store.All("refunds"), "refund_date", "id_customer", "confirmation_number", "status"));
 
             api.MapPost("/paymentauthorizations", async (HttpRequest request) =>
             {
@@ -106,7 +106,7 @@ namespace LandefenApiStandIn
             api.MapDelete("/customers/{ID_CUSTOMER}/paymentauthorizations/{ID_AUTHORIZATION}", (string ID_CUSTOMER, string ID_AUTHORIZATION) =>
                 UnderCustomer(store, ID_CUSTOMER, () =>
                 {
-                    if (Owned(store, "paymentauthorizations", ID_CUSTOMER, ID_AUTHORIZATION) == null)
+                    if (store.FindOwned("paymentauthorizations", ID_AUTHORIZATION, "id_customer", ID_CUSTOMER) == null)
                         return Http.NotFound("Payment authorization", "ID_AUTHORIZATION");
                     store.Merge("paymentauthorizations", ID_AUTHORIZATION, new JsonObject { ["status"] = "CANCELLED" });
                     return Results.NoContent();
@@ -168,31 +168,6 @@ namespace LandefenApiStandIn
             return Http.Json(store.Merge("refunds", id, Stamp(Root + "/customers/" + idCustomer + "/refunds/" + id, id)), 201);
         }
 
-        /// <summary>
-        /// The records matching each filter sent (top-level fields; repeated or comma-separated
-        /// values are alternatives) and lying between from_date and to_date (inclusive, compared on
-        /// dateField), paged by Http.Page.
-        /// </summary>
-        static IResult List(HttpRequest request, Store store, string collection, string dateField, params string[] filters)
-        {
-            string from = request.Query["from_date"], to = request.Query["to_date"];
-            var records = store.All(collection).Where(record =>
-                filters.All(name =>
-                {
-                    var wanted = request.Query[name].SelectMany(v => v.Split(',')).Select(v => v.Trim()).ToList();
-                    return wanted.Count == 0 || wanted.Any(v => string.Equals(record[name]?.ToString(), v, StringComparison.OrdinalIgnoreCase));
-                })
-                && (string.IsNullOrEmpty(from) || string.CompareOrdinal(Date(record[dateField]), from.Substring(0, Math.Min(10, from.Length))) >= 0)
-                && (string.IsNullOrEmpty(to) || string.CompareOrdinal(Date(record[dateField]), to.Substring(0, Math.Min(10, to.Length))) <= 0));
-            return Http.Page(request, store, records);
-        }
-
-        static string Date(JsonNode value)
-        {
-            string text = (string)value ?? "";
-            return text.Length > 10 ? text.Substring(0, 10) : text;
-        }
-
         static decimal Amount(JsonNode value)
         {
             return decimal.TryParse(value?.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : 0;
@@ -211,20 +186,9 @@ namespace LandefenApiStandIn
             return body;
         }
 
-        static JsonObject Owned(Store store, string collection, string idCustomer, string id)
-        {
-            var record = store.Find(collection, id);
-            return record != null && (string)record["id_customer"] == idCustomer ? record : null;
-        }
-
         static IResult UnderCustomer(Store store, string idCustomer, Func<IResult> then)
         {
             return store.Find("customers", idCustomer) == null ? Http.NotFound("Customer", "ID_CUSTOMER") : then();
-        }
-
-        static IResult Found(JsonObject record, string what, string field)
-        {
-            return record == null ? Http.NotFound(what, field) : Http.Json(record);
         }
     }
 }

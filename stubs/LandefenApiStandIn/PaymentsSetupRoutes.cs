@@ -33,7 +33,7 @@ namespace LandefenApiStandIn
                 var body = await Http.Body(request);
                 if (store.Find("customers", ID_CUSTOMER) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
                 string idFundingAccount = (string)body["id_funding_account"] ?? (string)body["funding_account"]?["id"];
-                if (idFundingAccount != null && Owned(store, "fundingaccounts", ID_CUSTOMER, idFundingAccount) == null)
+                if (idFundingAccount != null && store.FindOwned("fundingaccounts", idFundingAccount, "id_customer", ID_CUSTOMER) == null)
                     return Http.NotFound("Funding account", "funding_account.id");
                 string id = (string)store.Create("paymentsetups", body, "pys")["id"];
                 return Http.Json(store.Merge("paymentsetups", id, new JsonObject
@@ -58,15 +58,8 @@ namespace LandefenApiStandIn
                 Setup(store, ID_CUSTOMER, ID_PAYMENT_SETUP, setup => Http.Json(store.Merge("paymentsetups", ID_PAYMENT_SETUP,
                     new JsonObject { ["status"] = "deleted", ["deleted"] = "true" }))));
             api.MapGet("/paymentsetups", (HttpRequest request) =>
-            {
-                // from_date and to_date bound the entry date; the other filters match top-level fields.
-                string from = request.Query["from_date"], to = request.Query["to_date"];
-                var records = store.All("paymentsetups").Where(setup =>
-                    Matches(request, setup, "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_setup_schedule_type")
-                    && (string.IsNullOrEmpty(from) || string.CompareOrdinal((string)setup["payment_setup_entry_date"], from) >= 0)
-                    && (string.IsNullOrEmpty(to) || string.CompareOrdinal((string)setup["payment_setup_entry_date"], to) <= 0));
-                return Http.Page(request, store, records);
-            });
+                Http.List(request, store, store.All("paymentsetups"), "payment_setup_entry_date",
+                    "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_setup_schedule_type"));
 
             api.MapPost("/pbt", async (HttpRequest request) =>
             {
@@ -75,9 +68,9 @@ namespace LandefenApiStandIn
                 if (idCustomer == null) return Http.Error(400, "missing_field", "customer.id is required", "customer.id");
                 if (idCustomerAccount == null) return Http.Error(400, "missing_field", "customer_account.id is required", "customer_account.id");
                 if (store.Find("customers", idCustomer) == null) return Http.NotFound("Customer", "customer.id");
-                if (Owned(store, "customeraccounts", idCustomer, idCustomerAccount) == null) return Http.NotFound("Customer account", "customer_account.id");
+                if (store.FindOwned("customeraccounts", idCustomerAccount, "id_customer", idCustomer) == null) return Http.NotFound("Customer account", "customer_account.id");
                 string idFundingAccount = (string)body["funding_account"]?["id"];
-                if (idFundingAccount != null && Owned(store, "fundingaccounts", idCustomer, idFundingAccount) == null)
+                if (idFundingAccount != null && store.FindOwned("fundingaccounts", idFundingAccount, "id_customer", idCustomer) == null)
                     return Http.NotFound("Funding account", "funding_account.id");
                 var enrolled = store.All("pbtenrollments").FirstOrDefault(pbt =>
                     (string)pbt["id_customer"] == idCustomer && (string)pbt["id_customer_account"] == idCustomerAccount);
@@ -92,14 +85,13 @@ namespace LandefenApiStandIn
                 string idCustomer = request.Query["id_customer"];
                 if (string.IsNullOrEmpty(idCustomer)) return Http.Error(400, "missing_field", "id_customer is required", "id_customer");
                 if (store.Find("customers", idCustomer) == null) return Http.NotFound("Customer", "id_customer");
-                var records = store.All("pbtenrollments").Where(pbt => (string)pbt["id_customer"] == idCustomer && Matches(request, pbt, "id_customer_account"));
-                return Http.Page(request, store, records);
+                return Http.List(request, store, store.All("pbtenrollments").Where(pbt => (string)pbt["id_customer"] == idCustomer), null, "id_customer_account");
             });
 
             api.MapGet("/customers/{ID_CUSTOMER}/fees/{ID_FEE}", (string ID_CUSTOMER, string ID_FEE) =>
             {
                 if (store.Find("customers", ID_CUSTOMER) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
-                var fee = Owned(store, "fees", ID_CUSTOMER, ID_FEE);
+                var fee = store.FindOwned("fees", ID_FEE, "id_customer", ID_CUSTOMER);
                 if (fee == null) return Http.NotFound("Fee", "ID_FEE");
                 // The fee payment is the payment the fee came with, for the fee's amount, under the fee's id.
                 var payment = store.Find("payments", (string)fee["id_payment"]) ?? new JsonObject();
@@ -142,25 +134,8 @@ namespace LandefenApiStandIn
         static IResult Setup(Store store, string idCustomer, string id, Func<JsonObject, IResult> then)
         {
             if (store.Find("customers", idCustomer) == null) return Http.NotFound("Customer", "ID_CUSTOMER");
-            var setup = Owned(store, "paymentsetups", idCustomer, id);
+            var setup = store.FindOwned("paymentsetups", id, "id_customer", idCustomer);
             return setup == null ? Http.NotFound("Payment setup", "ID_PAYMENT_SETUP") : then(setup);
-        }
-
-        static JsonObject Owned(Store store, string collection, string idCustomer, string id)
-        {
-            var record = store.Find(collection, id);
-            return record != null && (string)record["id_customer"] == idCustomer ? record : null;
-        }
-
-        /// <summary>True when, for each filter the query sends, the record's top-level field is one of its values.</summary>
-        static bool Matches(HttpRequest request, JsonObject record, params string[] filters)
-        {
-            return filters.All(name =>
-            {
-                string wanted = request.Query[name];
-                return string.IsNullOrEmpty(wanted) || wanted.Split(',').Any(value =>
-                    record[name] is JsonValue field && string.Equals(field.ToString(), value.Trim(), StringComparison.OrdinalIgnoreCase));
-            });
         }
 
         static decimal Number(string setting)

@@ -25,9 +25,9 @@ namespace LandefenApiStandIn
             api.MapPost("/payees", async (HttpRequest request) =>
                 Http.Json(Create(store, "payees", await Http.Body(request), "pye", Root + "/payees", "ACTIVE", false, null), 201));
             api.MapGet("/payees/{ID_PAYEE}", (string ID_PAYEE) =>
-                Found(store.Find("payees", ID_PAYEE), "Payee", "ID_PAYEE"));
+                Http.Found(store.Find("payees", ID_PAYEE), "Payee", "ID_PAYEE"));
             api.MapPut("/payees/{ID_PAYEE}", async (string ID_PAYEE, HttpRequest request) =>
-                Found(store.Merge("payees", ID_PAYEE, await Http.Body(request)), "Payee", "ID_PAYEE"));
+                Http.Found(store.Merge("payees", ID_PAYEE, await Http.Body(request)), "Payee", "ID_PAYEE"));
             api.MapPost("/payees/lists", async (HttpRequest request) =>
             {
                 // account_number picks the payees holding a credit account with that number.
@@ -47,7 +47,7 @@ namespace LandefenApiStandIn
                 "/payees/{ID_PAYEE}/payoutsetups", "/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", "/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}");
 
             api.MapGet("/payees/{ID_PAYEE}/payeeaccounts/{ID_PAYEE_ACCOUNT}", (string ID_PAYEE, string ID_PAYEE_ACCOUNT) =>
-                UnderPayee(store, ID_PAYEE, () => Found(Owned(store, "creditaccounts", ID_PAYEE, ID_PAYEE_ACCOUNT), "Payee account", "ID_PAYEE_ACCOUNT")));
+                UnderPayee(store, ID_PAYEE, () => Http.Found(store.FindOwned("creditaccounts", ID_PAYEE_ACCOUNT, "id_payee", ID_PAYEE), "Payee account", "ID_PAYEE_ACCOUNT")));
 
             api.MapPost("/bank/payouts", async (HttpRequest request) =>
                 Http.Json(Create(store, "payouts", await Http.Body(request), "pyo", Root + "/bank/payouts", "PENDING", true, null), 201));
@@ -79,17 +79,17 @@ namespace LandefenApiStandIn
                     Http.Json(Create(store, collection, body, prefix, url, status, confirm, Payee(request)), 201));
             });
             api.MapGet(itemPath, (HttpRequest request) => UnderPayee(store, Payee(request), () =>
-                Found(Owned(store, collection, Payee(request), Item(request)), what, idName)));
+                Http.Found(store.FindOwned(collection, Item(request), "id_payee", Payee(request)), what, idName)));
             api.MapPut(updatePath, async (HttpRequest request) =>
             {
                 var changes = await Http.Body(request);
-                return UnderPayee(store, Payee(request), () => Owned(store, collection, Payee(request), Item(request)) == null
+                return UnderPayee(store, Payee(request), () => store.FindOwned(collection, Item(request), "id_payee", Payee(request)) == null
                     ? Http.NotFound(what, idName)
                     : Http.Json(store.Merge(collection, Item(request), changes)));
             });
             api.MapPost(itemPath, (HttpRequest request) => UnderPayee(store, Payee(request), () =>
             {
-                if (Owned(store, collection, Payee(request), Item(request)) == null) return Http.NotFound(what, idName);
+                if (store.FindOwned(collection, Item(request), "id_payee", Payee(request)) == null) return Http.NotFound(what, idName);
                 store.Remove(collection, Item(request));
                 return Results.NoContent();
             }));
@@ -125,20 +125,9 @@ namespace LandefenApiStandIn
             return store.Merge(collection, id, stamp);
         }
 
-        static JsonObject Owned(Store store, string collection, string idPayee, string id)
-        {
-            var record = store.Find(collection, id);
-            return record != null && (string)record["id_payee"] == idPayee ? record : null;
-        }
-
         static IResult UnderPayee(Store store, string idPayee, Func<IResult> then)
         {
             return store.Find("payees", idPayee) == null ? Http.NotFound("Payee", "ID_PAYEE") : then();
-        }
-
-        static IResult Found(JsonObject record, string what, string field)
-        {
-            return record == null ? Http.NotFound(what, field) : Http.Json(record);
         }
     }
 }

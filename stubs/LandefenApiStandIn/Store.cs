@@ -43,6 +43,13 @@ namespace LandefenApiStandIn
             lock (gate) return Copy(Locate(collection, id));
         }
 
+        /// <summary>The record when its ownerField (e.g. "id_customer") holds ownerId; else null.</summary>
+        public JsonObject FindOwned(string collection, string id, string ownerField, string ownerId)
+        {
+            var record = Find(collection, id);
+            return record != null && (string)record[ownerField] == ownerId ? record : null;
+        }
+
         /// <summary>Sets every field of changes on the stored record; null when there is none.</summary>
         public JsonObject Merge(string collection, string id, JsonObject changes)
         {
