@@ -102,8 +102,7 @@ namespace LandefenApiStandIn
             {
                 var account = (JsonObject)sent.DeepClone();
                 string id = (string)account["id"];
-                var stored = id == null ? null : store.Find("customeraccounts", id);
-                if (stored != null && (string)stored["id_customer"] == idCustomer)
+                if (id != null && store.FindOwned("customeraccounts", id, "id_customer", idCustomer) != null)
                 {
                     store.Merge("customeraccounts", id, account);
                     continue;
@@ -164,7 +163,8 @@ namespace LandefenApiStandIn
             return then(customer, (JsonObject)contact.DeepClone(), others);
         }
 
-        static IResult UnderCustomer(Store store, string id, Func<JsonObject, IResult> then)
+        /// <summary>Runs then with the stored customer; 404 when there is none.</summary>
+        internal static IResult UnderCustomer(Store store, string id, Func<JsonObject, IResult> then)
         {
             var customer = store.Find("customers", id);
             return customer == null ? Http.NotFound("Customer", "ID_CUSTOMER") : then(customer);

@@ -32,17 +32,17 @@ namespace LandefenApiStandIn
                 return Http.Json(CreatePayment(store, body, ID_CUSTOMER, idFundingAccount), 201);
             });
             api.MapGet("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
-                UnderCustomer(store, ID_CUSTOMER, () => Http.Found(store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER), "Payment", "ID_PAYMENT")));
+                PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer => Http.Found(store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER), "Payment", "ID_PAYMENT")));
             api.MapPut("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
             {
                 var changes = Clean(await Http.Body(request));
-                return UnderCustomer(store, ID_CUSTOMER, () => store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null
+                return PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer => store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null
                     ? Http.NotFound("Payment", "ID_PAYMENT")
                     : Http.Json(store.Merge("payments", ID_PAYMENT, changes)));
             });
             // A deleted payment is kept, marked deleted and canceled, as the delete answer tells.
             api.MapDelete("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
-                UnderCustomer(store, ID_CUSTOMER, () =>
+                PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer =>
                 {
                     if (store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null) return Http.NotFound("Payment", "ID_PAYMENT");
                     var payment = store.Merge("payments", ID_PAYMENT, new JsonObject { ["status"] = "CANCELED", ["deleted"] = "true" });
@@ -77,14 +77,14 @@ namespace LandefenApiStandIn
             api.MapPost("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}/refunds", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
             {
                 var body = Clean(await Http.Body(request));
-                return UnderCustomer(store, ID_CUSTOMER, () =>
+                return PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer =>
                 {
                     var payment = store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER);
                     return payment == null ? Http.NotFound("Payment", "ID_PAYMENT") : CreateRefund(store, body, payment);
                 });
             });
             api.MapGet("/customers/{ID_CUSTOMER}/refunds/{ID_REFUND}", (string ID_CUSTOMER, string ID_REFUND) =>
-                UnderCustomer(store, ID_CUSTOMER, () => Http.Found(store.FindOwned("refunds", ID_REFUND, "id_customer", ID_CUSTOMER), "Refund", "ID_REFUND")));
+                PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer => Http.Found(store.FindOwned("refunds", ID_REFUND, "id_customer", ID_CUSTOMER), "Refund", "ID_REFUND")));
             api.MapGet("/refunds", (HttpRequest request) =>
                 Http.List(request, store, store.All("refunds"), "refund_date", "id_customer", "confirmation_number", "status"));
 
@@ -104,7 +104,7 @@ namespace LandefenApiStandIn
                 return Http.Json(authorization, 201);
             });
             api.MapDelete("/customers/{ID_CUSTOMER}/paymentauthorizations/{ID_AUTHORIZATION}", (string ID_CUSTOMER, string ID_AUTHORIZATION) =>
-                UnderCustomer(store, ID_CUSTOMER, () =>
+                PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer =>
                 {
                     if (store.FindOwned("paymentauthorizations", ID_AUTHORIZATION, "id_customer", ID_CUSTOMER) == null)
                         return Http.NotFound("Payment authorization", "ID_AUTHORIZATION");
@@ -184,11 +184,6 @@ namespace LandefenApiStandIn
             foreach (var name in body.Select(field => field.Key).Where(key => key.StartsWith("ID_", StringComparison.Ordinal)).ToList())
                 body.Remove(name);
             return body;
-        }
-
-        static IResult UnderCustomer(Store store, string idCustomer, Func<IResult> then)
-        {
-            return store.Find("customers", idCustomer) == null ? Http.NotFound("Customer", "ID_CUSTOMER") : then();
         }
     }
 }
