@@ -58,20 +58,29 @@ namespace LandefenApiStandIn
         /// <summary>
         /// Pages the records whose top-level fields match each filter sent in the query (repeated
         /// or comma-separated values are alternatives) and, with a dateField, whose date lies
-        /// between from_date and to_date (inclusive, by the date part).
+        /// between from_date and to_date.
         /// </summary>
         public static IResult List(HttpRequest request, Store store, IEnumerable<JsonObject> records, string dateField, params string[] filters)
         {
-            string Date(string text) => text == null ? null : text.Length > 10 ? text.Substring(0, 10) : text;
-            string from = Date(request.Query["from_date"]), to = Date(request.Query["to_date"]);
-            return Page(request, store, records.Where(record =>
+            return Page(request, store, Dated(request, records, dateField).Where(record =>
                 filters.All(name =>
                 {
                     var wanted = request.Query[name].SelectMany(v => v.Split(',')).Select(v => v.Trim()).ToList();
                     return wanted.Count == 0 || wanted.Any(v => string.Equals(record[name]?.ToString(), v, StringComparison.OrdinalIgnoreCase));
-                })
-                && (dateField == null || string.IsNullOrEmpty(from) || string.CompareOrdinal(Date((string)record[dateField]) ?? "", from) >= 0)
-                && (dateField == null || string.IsNullOrEmpty(to) || string.CompareOrdinal(Date((string)record[dateField]) ?? "", to) <= 0)));
+                })));
+        }
+
+        /// <summary>
+        /// The records whose dateField lies between the from_date and to_date sent (query string
+        /// or form; inclusive, by the date part); all of them without a dateField.
+        /// </summary>
+        public static IEnumerable<JsonObject> Dated(HttpRequest request, IEnumerable<JsonObject> records, string dateField)
+        {
+            string Date(string text) => text == null ? null : text.Length > 10 ? text.Substring(0, 10) : text;
+            string from = Date(Param(request, "from_date")), to = Date(Param(request, "to_date"));
+            return records.Where(record =>
+                (dateField == null || from == null || string.CompareOrdinal(Date((string)record[dateField]) ?? "", from) >= 0)
+                && (dateField == null || to == null || string.CompareOrdinal(Date((string)record[dateField]) ?? "", to) <= 0));
         }
 
         /// <summary>
@@ -83,12 +92,7 @@ namespace LandefenApiStandIn
         /// </summary>
         public static IResult Page(HttpRequest request, Store store, IEnumerable<JsonObject> records, params string[] filters)
         {
-            string Param(string name)
-            {
-                string value = request.Query[name];
-                if (string.IsNullOrEmpty(value) && request.HasFormContentType) value = request.Form[name];
-                return string.IsNullOrEmpty(value) ? null : value;
-            }
+            string Param(string name) => Http.Param(request, name);
 
             string queryId = Param("query_id");
             var matches = store.Query(queryId);
@@ -119,6 +123,14 @@ namespace LandefenApiStandIn
                 ["query_id"] = queryId,
                 ["url"] = request.Path.Value
             });
+        }
+
+        /// <summary>The value sent under name in the query string, else in the form; null when empty.</summary>
+        static string Param(HttpRequest request, string name)
+        {
+            string value = request.Query[name];
+            if (string.IsNullOrEmpty(value) && request.HasFormContentType) value = request.Form[name];
+            return string.IsNullOrEmpty(value) ? null : value;
         }
 
         /// <summary>True when node holds a field called name, at any depth, whose text equals value.</summary>

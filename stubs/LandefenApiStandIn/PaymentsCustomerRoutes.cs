@@ -18,7 +18,7 @@ namespace LandefenApiStandIn
         const string Root = "/payments/v1";
 
         /// <summary>Fields of a customer that are answered from other collections, never stored on it.</summary>
-        static readonly string[] Computed = { "customer_accounts", "funding_accounts", "payments", "payment_setups" };
+        static readonly string[] Computed = { "customer_accounts", "funding_accounts" };
 
         public static void Map(WebApplication app, Store store)
         {

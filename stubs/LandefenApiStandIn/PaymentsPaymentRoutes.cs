@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -33,13 +34,18 @@ namespace LandefenApiStandIn
             });
             api.MapGet("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
                 PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer => Http.Found(store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER), "Payment", "ID_PAYMENT")));
-            api.MapPut("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
+            // An update merges the sent fields into the customer's payment; the PATCH names the customer in its query.
+            async Task<IResult> Update(string idCustomer, string idPayment, HttpRequest request)
             {
                 var changes = Clean(await Http.Body(request));
-                return PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer => store.FindOwned("payments", ID_PAYMENT, "id_customer", ID_CUSTOMER) == null
+                return PaymentsCustomerRoutes.UnderCustomer(store, idCustomer, customer => store.FindOwned("payments", idPayment, "id_customer", idCustomer) == null
                     ? Http.NotFound("Payment", "ID_PAYMENT")
-                    : Http.Json(store.Merge("payments", ID_PAYMENT, changes)));
-            });
+                    : Http.Json(store.Merge("payments", idPayment, changes)));
+            }
+            api.MapPut("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
+                Update(ID_CUSTOMER, ID_PAYMENT, request));
+            api.MapPatch("/payments/{ID_PAYMENT}", (string ID_PAYMENT, HttpRequest request) =>
+                Update(request.Query["ID_CUSTOMER"], ID_PAYMENT, request));
             // A deleted payment is kept, marked deleted and canceled, as the delete answer tells.
             api.MapDelete("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}", (string ID_CUSTOMER, string ID_PAYMENT) =>
                 PaymentsCustomerRoutes.UnderCustomer(store, ID_CUSTOMER, customer =>
@@ -49,13 +55,8 @@ namespace LandefenApiStandIn
                     return Http.Json(new JsonObject { ["id"] = ID_PAYMENT, ["url"] = (string)payment["url"], ["status"] = "CANCELED", ["deleted"] = "true" });
                 }));
             api.MapGet("/payments", (HttpRequest request) =>
-            {
-                // The service needs the funding account to search by customer account or method.
-                if (request.Query["id_funding_account"].Count == 0 && (request.Query["id_customer_account"].Count > 0 || request.Query["payment_method"].Count > 0))
-                    return Http.Error(400, "invalid_request", "id_funding_account is required with id_customer_account or payment_method", "id_funding_account");
-                return Http.List(request, store, store.All("payments"), "payment_date",
-                    "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_schedule_type", "payment_method");
-            });
+                Http.List(request, store, store.All("payments"), "payment_date",
+                    "id_customer", "id_funding_account", "id_customer_account", "confirmation_number", "status", "payment_schedule_type", "payment_method"));
 
             // A simple payment carries its customer and funding account instead of naming stored ones.
             api.MapPost("/payments", async (HttpRequest request) =>
@@ -64,15 +65,21 @@ namespace LandefenApiStandIn
                 return Http.Json(CreatePayment(store, body, (string)body["customer"]?["id"], (string)body["funding_account"]?["id"]), 201);
             });
 
+            // A recorded payment keeps the ids of its customer and customer account at its top level, to be listed by them.
             api.MapPost("/recordedpayments", async (HttpRequest request) =>
             {
                 var body = Clean(await Http.Body(request));
                 body["status"] ??= "RECORDED";
+                body["id_customer"] = (string)body["customer"]?["id"];
+                body["id_customer_account"] = (string)body["customer_account"]?["id"];
                 string id = (string)store.Create("recordedpayments", body, "rpy")["id"];
                 return Http.Json(store.Merge("recordedpayments", id, Stamp(Root + "/recordedpayments/" + id, id)), 201);
             });
             api.MapDelete("/recordedpayments/{ID_PAYMENT}", (string ID_PAYMENT) =>
                 store.Remove("recordedpayments", ID_PAYMENT) == null ? Http.NotFound("Recorded payment", "ID_PAYMENT") : Results.NoContent());
+            api.MapGet("/recordedpayments", (HttpRequest request) =>
+                Http.List(request, store, store.All("recordedpayments"), "payment_date",
+                    "id_customer", "id_customer_account", "confirmation_number", "payment_method", "status"));
 
             api.MapPost("/customers/{ID_CUSTOMER}/payments/{ID_PAYMENT}/refunds", async (string ID_CUSTOMER, string ID_PAYMENT, HttpRequest request) =>
             {

@@ -52,12 +52,12 @@ namespace LandefenApiStandIn
             api.MapPost("/bank/payouts", async (HttpRequest request) =>
                 Http.Json(Create(store, "payouts", await Http.Body(request), "pyo", Root + "/bank/payouts", "PENDING", true, null), 201));
 
-            MapLists(api, store, "/payees/{ID_PAYEE}/payeeaccounts/lists", "creditaccounts", "account_number", "status");
-            MapLists(api, store, "/payees/{ID_PAYEE}/creditaccounts/lists", "creditaccounts",
+            MapLists(api, store, "/payees/{ID_PAYEE}/payeeaccounts/lists", "creditaccounts", null, "account_number", "status");
+            MapLists(api, store, "/payees/{ID_PAYEE}/creditaccounts/lists", "creditaccounts", null,
                 "account_number", "status", "aba_routing_number", "account_type", "account_subtype");
-            MapLists(api, store, "/payouts/lists", "payouts",
+            MapLists(api, store, "/payouts/lists", "payouts", "created_date",
                 "id_payee", "status", "id_credit_account", "id_payee_account", "confirmation_number", "payout_schedule_type");
-            MapLists(api, store, "/payoutsetups/lists", "payoutsetups",
+            MapLists(api, store, "/payoutsetups/lists", "payoutsetups", "created_date",
                 "id_payee", "status", "id_credit_account", "id_payee_account", "confirmation_number", "payout_setup_schedule_type");
         }
 
@@ -97,9 +97,10 @@ namespace LandefenApiStandIn
 
         /// <summary>
         /// The first page of a search (POST, filters in the form) and its later pages (GET, by
-        /// query_id). Under a payee path only that payee's records are searched.
+        /// query_id). Under a payee path only that payee's records are searched; with a dateField,
+        /// only those made between from_date and to_date.
         /// </summary>
-        static void MapLists(RouteGroupBuilder api, Store store, string path, string collection, params string[] filters)
+        static void MapLists(RouteGroupBuilder api, Store store, string path, string collection, string dateField, params string[] filters)
         {
             Func<HttpRequest, Task<IResult>> list = async request =>
             {
@@ -107,21 +108,25 @@ namespace LandefenApiStandIn
                 string idPayee = (string)request.RouteValues["ID_PAYEE"];
                 if (idPayee != null && store.Find("payees", idPayee) == null) return Http.NotFound("Payee", "ID_PAYEE");
                 var records = store.All(collection).Where(record => idPayee == null || (string)record["id_payee"] == idPayee);
-                return Http.Page(request, store, records, filters);
+                return Http.Page(request, store, Http.Dated(request, records, dateField), filters);
             };
             api.MapPost(path, list);
             api.MapGet(path, list);
         }
 
         /// <summary>
-        /// Stores body under a new id with its url, status, owning payee and, for payouts, a
-        /// confirmation number made from the id.
+        /// Stores body under a new id with its url, status, owning payee and, for payouts and payout
+        /// setups, a confirmation number made from the id and the date it was made ("created_date").
         /// </summary>
         static JsonObject Create(Store store, string collection, JsonObject body, string prefix, string url, string status, bool confirm, string idPayee)
         {
             string id = (string)store.Create(collection, body, prefix)["id"];
             var stamp = new JsonObject { ["url"] = url + "/" + id, ["status"] = status, ["id_payee"] = idPayee };
-            if (confirm) stamp["confirmation_number"] = "CNF-" + id.ToUpperInvariant();
+            if (confirm)
+            {
+                stamp["confirmation_number"] = "CNF-" + id.ToUpperInvariant();
+                stamp["created_date"] = DateTime.UtcNow.ToString("yyyy-MM-dd");
+            }
             return store.Merge(collection, id, stamp);
         }
 

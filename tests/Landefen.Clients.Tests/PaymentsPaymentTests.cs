@@ -37,6 +37,11 @@ namespace Landefen.Clients.Tests
                 .Get(Payments.Context(), "false", Payments.EndPoint);
         }
 
+        static PaymentApi Api()
+        {
+            return new PaymentApi(new Configuration { BasePath = Payments.EndPoint, ClientApiKey = StandIn.ApiKey, ClientSigKey = "test-secret", Algorithm = "OPAY1-HMAC-SHA256" });
+        }
+
         static Refund NewRefund(string idCustomer, string idPayment, string amount)
         {
             return new Refund().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
@@ -89,7 +94,7 @@ namespace Landefen.Clients.Tests
             Assert.Equal(second.Id, Ids(Find(customer.Id, "status", "FUNDED")));
             Assert.Equal(first.Id + "," + third.Id, Ids(Find(customer.Id, "status", "SCHEDULED", "status", "PENDING")));
             Assert.Equal(third.Id, Ids(Find(customer.Id, "payment_schedule_type", "RECURRING")));
-            Assert.Equal(second.Id, Ids(Find(customer.Id, "id_funding_account", account.Id, "payment_method", "card")));
+            Assert.Equal(second.Id, Ids(Find(customer.Id, "payment_method", "card")));
             Assert.Equal(second.Id + "," + third.Id, Ids(Find(customer.Id, "from_date", "2030-02-01", "to_date", "2030-03-10")));
 
             var page = Find(customer.Id, "page_size", "2");
@@ -116,18 +121,25 @@ namespace Landefen.Clients.Tests
         }
 
         [Fact]
-        public void RecordedPaymentIsRecordedAndDeleted()
+        public async Task RecordedPaymentIsRecordedAndDeleted()
         {
-            var recorded = new RecordedPayment().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
-                .WithDetails("fixed", "75.00", "2030-05-01", "cash").WithReference("till-3")
+            var customer = Payments.NewCustomer();
+            RecordedPayment Record(string amount) => new RecordedPayment().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
+                .WithDetails("fixed", amount, "2030-05-01", "cash").WithReference("till-3").WithCustomer(new Customer(customer.Id))
                 .Create(Payments.Context(), "false", Payments.EndPoint);
+            var recorded = Record("75.00");
+            var other = Record("80.00");
             Assert.Equal(201, recorded.GetHttpStatusCode());
             Assert.Equal(new[] { "RECORDED", "75.00", "till-3" }, new[] { recorded.Status, recorded.Amount, recorded.PaymentReference });
+
+            async Task<string> Listed() => string.Join(",", (await Api().RetrieveRecordPaymentsAsync(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-1", "api", customer.Id)).List.Select(p => p.Id));
+            Assert.Equal(recorded.Id + "," + other.Id, await Listed());
 
             RecordedPayment Delete() => new RecordedPayment(recorded.Id).ForClient(Payments.ClientKey).DeletedBy("tester", "api")
                 .Delete(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(204, Delete().GetHttpStatusCode());
             Assert.Equal("404", Assert.Throws<LandefenApiException>(() => Delete()).HttpStatusCode);
+            Assert.Equal(other.Id, await Listed());
         }
 
         [Fact]
@@ -169,7 +181,7 @@ namespace Landefen.Clients.Tests
             var customer = Payments.NewCustomer();
             var account = Payments.NewFundingAccount(customer.Id);
             var payment = NewPayment(customer.Id, account.Id, "12.34", "2030-06-01", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
-            var api = new PaymentApi(new Configuration { BasePath = Payments.EndPoint, ClientApiKey = StandIn.ApiKey, ClientSigKey = "test-secret", Algorithm = "OPAY1-HMAC-SHA256" });
+            var api = Api();
             Task<ApiResponse<Landefen.PaymentsApi.Client.Models.PaymentResponse>> Get(string id) =>
                 api.GetPaymentAsyncWithHttpInfo(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-1", "api", "tester", id, customer.Id);
 
@@ -177,6 +189,11 @@ namespace Landefen.Clients.Tests
             Assert.Equal(200, read.StatusCode);
             Assert.Equal(new[] { "12.34", account.Id }, new[] { read.Data.Amount, read.Data.IdFundingAccount });
             Assert.Equal(404, (await Assert.ThrowsAsync<ApiException>(() => Get("pay-0"))).ErrorCode);
+
+            var updated = await api.UpdatePaymentAsyncWithHttpInfo(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-2", "api", "tester",
+                payment.Id, customer.Id, new Landefen.PaymentsApi.Client.Models.UpdatePaymentRequest { Comments = "rent" });
+            Assert.Equal("rent", updated.Data.Comments);
+            Assert.Equal(new[] { "rent", "12.34" }, new[] { (await Get(payment.Id)).Data.Comments, (await Get(payment.Id)).Data.Amount });
         }
 
         [Fact]
@@ -191,7 +208,6 @@ namespace Landefen.Clients.Tests
                 (() => NewPayment(customer.Id, foreignAccount.Id, "1.00", null, null).Create(Payments.Context(), "false", Payments.EndPoint), "404", "id_funding_account"),
                 (() => NewRefund(customer.Id, "pay-0", "1.00"), "404", "ID_PAYMENT"),
                 (() => new PaymentAuthorization("pau-0") { ID_CUSTOMER = customer.Id }.ForClient(Payments.ClientKey).Cancel(Payments.Context(), "false", Payments.EndPoint), "404", "ID_AUTHORIZATION"),
-                (() => Find(customer.Id, "payment_method", "ach"), "400", "id_funding_account"),
             };
             foreach (var (call, status, field) in cases)
             {

@@ -137,6 +137,11 @@ namespace Landefen.Clients.Tests
             var next = service.RetrievePayoutsPage(Request<object>().WithQueryParams(Map("query_id", list.Body.QueryId, "from_index", "1", "to_index", "1")));
             Assert.Equal("7.00", next.Body.List.Single().Amount);
 
+            string yesterday = DateTime.UtcNow.AddDays(-1).ToString("yyyy-MM-dd"), today = DateTime.UtcNow.ToString("yyyy-MM-dd");
+            int MadeBetween(string from, string to) => service.RetrievePayouts(Request<object>()
+                .WithFormParams(Map("id_payee", idPayee, "from_date", from, "to_date", to))).Body.TotalResultsCount;
+            Assert.Equal(new[] { 2, 0 }, new[] { MadeBetween(yesterday, today), MadeBetween("2020-01-01", yesterday) });
+
             var simple = service.CreateSimpleBankPayout(Request(new SimpleBankPayoutRequest { Amount = "3.00", AccountNumber = "4444", AbaRoutingNumber = "011000015" }));
             Assert.Equal("3.00", simple.Body.Amount);
             Assert.False(string.IsNullOrEmpty(simple.Body.ConfirmationNumber));
