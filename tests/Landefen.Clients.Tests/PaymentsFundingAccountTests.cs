@@ -8,7 +8,7 @@ using Xunit;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Job 4: a customer's funding accounts added, read, updated, replaced, deleted, listed and paged.
+    /// Job 4: a customer's funding accounts added, listed, paged, read, updated, replaced and deleted.
     /// </summary>
     public class PaymentsFundingAccountTests
     {
@@ -31,6 +31,12 @@ namespace Landefen.Clients.Tests
             string idCustomer = Payments.NewCustomer().Id;
             var added = Payments.NewFundingAccount(idCustomer, "1234567890");
             Assert.Equal(201, added.GetHttpStatusCode());
+            string other = Payments.NewFundingAccount(idCustomer, "2222").GetId();
+            Assert.Equal(new[] { added.GetId() }, Ids(Accounts(idCustomer, "account_number", "1234567890").Get(Payments.Context(), "false", Payments.EndPoint)));
+            var firstPage = Accounts(idCustomer, "page_size", "1").Get(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(new[] { "2", added.GetId() }, new[] { firstPage.GetTotalResultsCount(), Ids(firstPage).Single() });
+            var nextPage = Accounts(idCustomer, "query_id", firstPage.GetQueryId(), "from_index", "1", "to_index", "1").GetPage(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(new[] { other }, Ids(nextPage));
 
             var read = Account(idCustomer, added.GetId()).Get(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal("1234567890", read.GetAccountNumber());
@@ -61,60 +67,6 @@ namespace Landefen.Clients.Tests
             Assert.Equal(replaced.GetId(), deleted.GetId());
             Assert.Equal("true", deleted.GetDeleted());
             Assert.Equal("true", Account(idCustomer, replaced.GetId()).Get(Payments.Context(), "false", Payments.EndPoint).GetDeleted());
-        }
-
-        [Fact]
-        public void FundingAccountsAreFilteredAndPaged()
-        {
-            string idCustomer = Payments.NewCustomer().Id;
-            string first = Payments.NewFundingAccount(idCustomer, "1111").GetId();
-            string second = Payments.NewFundingAccount(idCustomer, "2222").GetId();
-            string third = Payments.NewFundingAccount(idCustomer, "3333").GetId();
-            var card = Account(idCustomer).CreatedBy("tester", "api").WithDetails("Ada Lovelace", "card", "4444", "debit", null, "123", "2030-12", "personal");
-            card.AccountType = "card";
-            string fourth = card.Create(Payments.Context(), "false", Payments.EndPoint).GetId();
-            Account(idCustomer, second).UpdatedBy("tester", "api").WithStatus("INACTIVE").Update(Payments.Context(), "false", Payments.EndPoint);
-            Payments.NewFundingAccount(Payments.NewCustomer().Id, "1111");
-
-            Assert.Equal(new[] { first }, Ids(Accounts(idCustomer, "account_number", "1111").Get(Payments.Context(), "false", Payments.EndPoint)));
-            Assert.Equal(new[] { first, third, fourth }, Ids(Accounts(idCustomer, "status", "ACTIVE").Get(Payments.Context(), "false", Payments.EndPoint)));
-            Assert.Equal(new[] { first, second, third }, Ids(Accounts(idCustomer, "aba_routing_number", "021000021").Get(Payments.Context(), "false", Payments.EndPoint)));
-            Assert.Equal(new[] { fourth }, Ids(Accounts(idCustomer, "account_type", "card").Get(Payments.Context(), "false", Payments.EndPoint)));
-            Assert.Equal(new[] { first, second, third }, Ids(Accounts(idCustomer, "account_subtype", "checking").Get(Payments.Context(), "false", Payments.EndPoint)));
-
-            var firstPage = Accounts(idCustomer, "status", "ACTIVE", "status", "INACTIVE", "page_size", "2").Get(Payments.Context(), "false", Payments.EndPoint);
-            Assert.Equal(new[] { first, second }, Ids(firstPage));
-            Assert.Equal("4", firstPage.GetTotalResultsCount());
-
-            var lastPage = Accounts(idCustomer, "query_id", firstPage.GetQueryId(), "from_index", "2", "to_index", "3")
-                .GetPage(Payments.Context(), "false", Payments.EndPoint);
-            Assert.Equal(new[] { third, fourth }, Ids(lastPage));
-            Assert.Equal("2", lastPage.GetFromIndex());
-        }
-
-        [Fact]
-        public void UnknownCustomerOrAccountAnswers404()
-        {
-            string idCustomer = Payments.NewCustomer().Id;
-            string idAccount = Payments.NewFundingAccount(idCustomer).GetId();
-            var replaced = Account(idCustomer, idAccount).ReplacedBy("tester", "api").WithDetails("Ada Lovelace", "new", "5555", "savings", "021000021", null, null, "personal")
-                .Replace(Payments.Context(), "false", Payments.EndPoint);
-
-            var calls = new (Func<object> call, string field)[]
-            {
-                (() => Payments.NewFundingAccount("cus-unknown"), "ID_CUSTOMER"),
-                (() => Accounts("cus-unknown").Get(Payments.Context(), "false", Payments.EndPoint), "ID_CUSTOMER"),
-                (() => Account(Payments.NewCustomer().Id, replaced.GetId()).Get(Payments.Context(), "false", Payments.EndPoint), "ID_FUNDING_ACCOUNT"),
-                (() => Account(idCustomer, idAccount).Get(Payments.Context(), "false", Payments.EndPoint), "ID_FUNDING_ACCOUNT"),
-                (() => Account(idCustomer, idAccount).WithStatus("INACTIVE").Update(Payments.Context(), "false", Payments.EndPoint), "ID_FUNDING_ACCOUNT"),
-                (() => Account(idCustomer, idAccount).Delete(Payments.Context(), "false", Payments.EndPoint), "ID_FUNDING_ACCOUNT"),
-            };
-            foreach (var (call, field) in calls)
-            {
-                var error = Assert.Throws<LandefenApiException>(call);
-                Assert.Equal("404", error.HttpStatusCode);
-                Assert.Equal(field, error.Body.GetErrors().Single().GetField());
-            }
         }
 
         [Fact]

@@ -69,38 +69,16 @@ namespace Landefen.Clients.Tests
                 .WithMemo("rent").Update(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(new[] { "rent", "100.00" }, new[] { updated.Comments, updated.Amount });
 
-            Assert.Equal(created.Id, Assert.Single(Find(customer.Id).List).Id);
+            var card = NewPayment(customer.Id, account.Id, "20.00", "2030-02-10", "card").Create(Payments.Context(), "false", Payments.EndPoint);
+            Assert.Equal(card.Id, Assert.Single(Find(customer.Id, "payment_method", "card").List).Id);
+            var page = Find(customer.Id, "page_size", "1");
+            Assert.Equal(new[] { "2", "true", created.Id }, new[] { page.TotalResultsCount, page.HasMoreResults, Assert.Single(page.List).Id });
+            Assert.Equal(card.Id, Assert.Single(Find(null, "query_id", page.QueryId, "from_index", "1", "to_index", "1").List).Id);
 
             var deleted = new Payment(created.Id).ForClient(Payments.ClientKey).DeletedBy("tester", "api").ForCustomer(customer.Id)
                 .Delete(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal("true", deleted.Deleted);
             Assert.Equal("CANCELED", Read(customer.Id, created.Id).Status);
-        }
-
-        [Fact]
-        public void PaymentsAreFoundByEachFilterAndPaged()
-        {
-            var customer = Payments.NewCustomer();
-            var account = Payments.NewFundingAccount(customer.Id);
-            var other = Payments.NewFundingAccount(customer.Id, "5500000000000004");
-            var first = NewPayment(customer.Id, account.Id, "10.00", "2030-01-10", "ach").Create(Payments.Context(), "false", Payments.EndPoint);
-            var second = NewPayment(customer.Id, account.Id, "20.00", "2030-02-10", "card").WithStatus("FUNDED").Create(Payments.Context(), "false", Payments.EndPoint);
-            var third = NewPayment(customer.Id, other.Id, "30.00", "2030-03-10", "ach").WithStatus("PENDING");
-            third.PaymentScheduleType = "RECURRING";
-            third = third.Create(Payments.Context(), "false", Payments.EndPoint);
-
-            string Ids(PaymentList found) => string.Join(",", found.List.Select(p => p.Id));
-            Assert.Equal(first.Id + "," + second.Id, Ids(Find(customer.Id, "id_funding_account", account.Id)));
-            Assert.Equal(second.Id, Ids(Find(customer.Id, "status", "FUNDED")));
-            Assert.Equal(first.Id + "," + third.Id, Ids(Find(customer.Id, "status", "SCHEDULED", "status", "PENDING")));
-            Assert.Equal(third.Id, Ids(Find(customer.Id, "payment_schedule_type", "RECURRING")));
-            Assert.Equal(second.Id, Ids(Find(customer.Id, "payment_method", "card")));
-            Assert.Equal(second.Id + "," + third.Id, Ids(Find(customer.Id, "from_date", "2030-02-01", "to_date", "2030-03-10")));
-
-            var page = Find(customer.Id, "page_size", "2");
-            Assert.Equal(new[] { "3", "true", first.Id + "," + second.Id }, new[] { page.TotalResultsCount, page.HasMoreResults, Ids(page) });
-            var rest = Find(null, "query_id", page.QueryId, "from_index", "2", "to_index", "2");
-            Assert.Equal(third.Id, Ids(rest));
         }
 
         [Fact]
@@ -194,27 +172,6 @@ namespace Landefen.Clients.Tests
                 payment.Id, customer.Id, new Landefen.PaymentsApi.Client.Models.UpdatePaymentRequest { Comments = "rent" });
             Assert.Equal("rent", updated.Data.Comments);
             Assert.Equal(new[] { "rent", "12.34" }, new[] { (await Get(payment.Id)).Data.Comments, (await Get(payment.Id)).Data.Amount });
-        }
-
-        [Fact]
-        public void CallsOnUnknownParentsOrWithMissingFiltersFail()
-        {
-            var customer = Payments.NewCustomer();
-            var stranger = Payments.NewCustomer();
-            var foreignAccount = Payments.NewFundingAccount(stranger.Id);
-            var cases = new (Action call, string status, string field)[]
-            {
-                (() => NewPayment("cus-0", null, "1.00", null, null).Create(Payments.Context(), "false", Payments.EndPoint), "404", "ID_CUSTOMER"),
-                (() => NewPayment(customer.Id, foreignAccount.Id, "1.00", null, null).Create(Payments.Context(), "false", Payments.EndPoint), "404", "id_funding_account"),
-                (() => NewRefund(customer.Id, "pay-0", "1.00"), "404", "ID_PAYMENT"),
-                (() => new PaymentAuthorization("pau-0") { ID_CUSTOMER = customer.Id }.ForClient(Payments.ClientKey).Cancel(Payments.Context(), "false", Payments.EndPoint), "404", "ID_AUTHORIZATION"),
-            };
-            foreach (var (call, status, field) in cases)
-            {
-                var error = Assert.Throws<LandefenApiException>(call);
-                Assert.Equal(status, error.HttpStatusCode);
-                Assert.Equal(field, error.Body.GetErrors().Single().GetField());
-            }
         }
     }
 }

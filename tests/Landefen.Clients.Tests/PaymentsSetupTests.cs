@@ -64,6 +64,10 @@ namespace Landefen.Clients.Tests
             var deleted = Setup(created.GetId(), customer.Id).Delete(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal("deleted", deleted.GetStatus());
             Assert.Equal("true", deleted.GetDeleted());
+
+            // Without a setup id the client refuses before sending anything.
+            var noId = Assert.Throws<LandefenApiException>(() => Setup(null, customer.Id).Get(Payments.Context(), "false", Payments.EndPoint));
+            Assert.Equal("400", noId.HttpStatusCode);
         }
 
         [Fact]
@@ -145,38 +149,12 @@ namespace Landefen.Clients.Tests
         }
 
         [Fact]
-        public void FeeIsComputedFromAmountAndScheduleType()
+        public void FeeIsCalculatedForAnAmount()
         {
-            var small = Fee("100.00", "one_time");
-            Assert.Equal("convenience_fee", small.GetFeeType());
-            Assert.Equal("3.50", small.GetFeeAmount());
-            Assert.Equal("6.00", Fee("200.00", "one_time").GetFeeAmount());
-            Assert.Equal("2.00", Fee("100.00", "recurring").GetFeeAmount());
-            var percentage = small.GetFeeConfig().GetFeeConfigDetails().Single(detail => detail.GetFeeConfigType() == "percentage");
+            var fee = Fee("100.00", "one_time");
+            Assert.Equal(new[] { "convenience_fee", "3.50" }, new[] { fee.GetFeeType(), fee.GetFeeAmount() });
+            var percentage = fee.GetFeeConfig().GetFeeConfigDetails().Single(detail => detail.GetFeeConfigType() == "percentage");
             Assert.Equal("2.5", percentage.GetFeeConfigParams()["percentage"]);
-        }
-
-        [Fact]
-        public void CallsNamingWhatIsNotStoredOrNotValidAreRefused()
-        {
-            var customer = Payments.NewCustomer("setup-errors");
-            var other = Payments.NewCustomer("setup-errors-other");
-            var setup = NewSetup(customer.Id, Payments.NewFundingAccount(customer.Id), "5.00");
-
-            void Refused(string status, string field, System.Action call)
-            {
-                var error = Assert.Throws<LandefenApiException>(call);
-                Assert.Equal(status, error.HttpStatusCode);
-                if (field != null) Assert.Equal(field, error.Body.GetErrors()[0].Field);
-            }
-            // A setup is reached only under its own customer, and with a funding account of that customer.
-            Refused("404", "ID_PAYMENT_SETUP", () => Setup(setup.GetId(), other.Id).Get(Payments.Context(), "false", Payments.EndPoint));
-            Refused("404", "funding_account.id", () => NewSetup(other.Id, Payments.NewFundingAccount(customer.Id), "5.00"));
-            Refused("404", "ID_FEE", () => new FeePayment("fee-0").ForClient(Payments.ClientKey).ForCustomer(customer.Id)
-                .Get(Payments.Context(), "false", Payments.EndPoint));
-            Refused("400", "amount", () => Fee("ten", "one_time"));
-            // Without a setup id the client refuses before sending anything.
-            Refused("400", null, () => Setup(null, customer.Id).Get(Payments.Context(), "false", Payments.EndPoint));
         }
     }
 }

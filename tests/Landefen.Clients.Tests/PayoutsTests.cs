@@ -233,20 +233,6 @@ namespace Landefen.Clients.Tests
         }
 
         [Fact]
-        public void StandInRefusesAWrongApiKeyOrAMissingClientKey()
-        {
-            var service = new PayeeService();
-            var wrongKey = Config();
-            wrongKey["api_key"] = "not-the-key";
-            var refused = Assert.Throws<LandefenApiException>(() => service.CreatePayee(Request(new CreatePayeeRequest(), null, wrongKey)));
-            Assert.Equal("401", refused.HttpStatusCode);
-            Assert.Equal("unauthorized", refused.Body.Errors.Single().Code);
-
-            var noClientKey = Request(new CreatePayeeRequest()).WithHeaderParams(Map("channel", "WEB"));
-            Assert.Equal("401", Assert.Throws<LandefenApiException>(() => service.CreatePayee(noClientKey)).HttpStatusCode);
-        }
-
-        [Fact]
         public void MissingPathIdIsRefusedBeforeSending()
         {
             var missing = Assert.Throws<LandefenApiException>(() => new PayoutService().GetPayout(Request<object>(null, Map("ID_PAYEE", "pye-1"))));

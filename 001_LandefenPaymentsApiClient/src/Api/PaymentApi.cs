@@ -19,7 +19,7 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="channel"></param>
         /// <param name="clientKey"></param>
         /// <param name="product"></param>
-        /// <param name="timestamp"></param>
+        /// <param name="timestamp">Epoch time in milliseconds truncated to seconds. Represents the time at which the client issues a request. The system uses this value to validate internal OPAY component communication, for example: to check the duration of the backend request, to check timeout scenarios etc.  (Required)</param>
         /// <param name="idempotentRequestKey"></param>
         /// <param name="requestorType"></param>
         /// <param name="requestor"></param>

@@ -34,18 +34,6 @@ namespace Landefen.PaymentsApi.Client.Api
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="RefundApi"/> class.
-        /// </summary>
-        /// <param name="basePath"></param>
-        /// <returns></returns>
-        public RefundApi(String basePath)
-        {
-            this.Configuration = new Configuration { BasePath = basePath };
-
-            ExceptionFactory = Configuration.DefaultExceptionFactory;
-        }
-
-        /// <summary>
         /// Initializes a new instance of the <see cref="RefundApi"/> class
         /// using Configuration object
         /// </summary>
@@ -62,15 +50,6 @@ namespace Landefen.PaymentsApi.Client.Api
         }
 
         /// <summary>
-        /// Gets the base path of the API client.
-        /// </summary>
-        /// <value>The base path</value>
-        public String GetBasePath()
-        {
-            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
-        }
-
-        /// <summary>
         /// Gets or sets the configuration object
         /// </summary>
         /// <value>An instance of the Configuration</value>
@@ -83,7 +62,7 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
         /// <param name="clientKey">The key of the client as provided by the platform. </param>
         /// <param name="product">The name of the products provided to the client. </param>
-        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="timestamp">Epoch time in milliseconds truncated to seconds. Represents the time at which the client issues a request. The system uses this value to validate internal OPAY component communication, for example: to check the duration of the backend request, to check timeout scenarios etc.  (Required)</param>
         /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
         /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
         /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
@@ -181,7 +160,7 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
         /// <param name="clientKey">The key of the client as provided by the platform. </param>
         /// <param name="product">The name of the products provided to the client. </param>
-        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="timestamp">Epoch time in milliseconds truncated to seconds. Represents the time at which the client issues a request. The system uses this value to validate internal OPAY component communication, for example: to check the duration of the backend request, to check timeout scenarios etc.  (Required)</param>
         /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
         /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
         /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>
@@ -269,7 +248,7 @@ namespace Landefen.PaymentsApi.Client.Api
         /// <param name="channel">Used to determine 3DS requirements, and whether fraud screening is required.</param>
         /// <param name="clientKey">The key of the client as provided by the platform. </param>
         /// <param name="product">The name of the products provided to the client. </param>
-        /// <param name="timestamp">Date and time the request is made (yyyyMMddHHmmss)</param>
+        /// <param name="timestamp">Epoch time in milliseconds truncated to seconds. Represents the time at which the client issues a request. The system uses this value to validate internal OPAY component communication, for example: to check the duration of the backend request, to check timeout scenarios etc.  (Required)</param>
         /// <param name="idempotentRequestKey">Prevents multiple submissions of the same  transaction. </param>
         /// <param name="requestorType">The channel from which the request is received.  Types: [branch, ussd, atm, mobileweb, agency, paybill, mobileapp, vendormachine, web, pos, api]</param>
         /// <param name="requestor">The user that submitted the request, or the channel from which the request is received</param>

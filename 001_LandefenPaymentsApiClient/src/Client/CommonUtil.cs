@@ -26,12 +26,12 @@ namespace Landefen.PaymentsApi.Client.Client
         };
 
         /// <summary>
-        /// The current UTC time as an ISO 8601 string, e.g. "2024-05-01T13:45:00Z", for the
-        /// timestamp header.
+        /// The timestamp header: epoch time in milliseconds truncated to seconds, i.e. the
+        /// current UTC seconds times 1000, e.g. "1714571100000".
         /// </summary>
         public static string GetTimeStamp()
         {
-            return DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", CultureInfo.InvariantCulture);
+            return (DateTimeOffset.UtcNow.ToUnixTimeSeconds() * 1000).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>

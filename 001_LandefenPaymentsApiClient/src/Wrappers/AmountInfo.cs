@@ -2,8 +2,7 @@ using System.Runtime.Serialization;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
-    /// Amount information of a payment setup (PaymentSetup.AmountInfo, "amount_info"). No file
-    /// reads or sets any of its fields, so it declares none.
+    /// The amount info of a payment setup ("amount_info"), nested inside the setup.
     /// </summary>
     [DataContract]
     public class AmountInfo

@@ -2,8 +2,7 @@ using System.Runtime.Serialization;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
-    /// How notifications on a payment are to be executed (Payment.NotificationDetails,
-    /// "notification_details"). No file reads or sets any of its fields, so it declares none.
+    /// Details on how to execute the notifications of a payment ("notification_details"), nested inside the payment.
     /// </summary>
     [DataContract]
     public class NotificationDetails

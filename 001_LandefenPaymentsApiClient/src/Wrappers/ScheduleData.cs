@@ -2,8 +2,7 @@ using System.Runtime.Serialization;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
-    /// Schedule data of a payment setup (PaymentSetup.ScheduleData, "schedule_data"). No file reads
-    /// or sets any of its fields, so it declares none.
+    /// The schedule data of a payment setup ("schedule_data"), nested inside the setup.
     /// </summary>
     [DataContract]
     public class ScheduleData

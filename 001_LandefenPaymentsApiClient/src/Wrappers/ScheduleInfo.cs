@@ -2,8 +2,7 @@ using System.Runtime.Serialization;
 namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
-    /// Schedule information of a payment setup (PaymentSetup.ScheduleInfo, "schedule_info"). No
-    /// file reads or sets any of its fields, so it declares none.
+    /// The schedule info of a payment setup ("schedule_info"), nested inside the setup.
     /// </summary>
     [DataContract]
     public class ScheduleInfo

@@ -34,7 +34,7 @@ namespace Landefen.PayoutsApi.Client.Models
         public int PageSize { get; set; }
 
         /// <summary>
-        /// The position of the first record of this page, from 1.
+        /// The position of the first record of this page, counted from 0.
         /// </summary>
         [DataMember(Name="from_index", EmitDefaultValue=false)]
         public int FromIndex { get; set; }
