@@ -171,7 +171,8 @@ namespace Landefen.Clients.Tests
             var updated = await api.UpdatePaymentAsyncWithHttpInfo(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-2", "api", "tester",
                 payment.Id, customer.Id, new Landefen.PaymentsApi.Client.Models.UpdatePaymentRequest { Comments = "rent" });
             Assert.Equal("rent", updated.Data.Comments);
-            Assert.Equal(new[] { "rent", "12.34" }, new[] { (await Get(payment.Id)).Data.Comments, (await Get(payment.Id)).Data.Amount });
+            var reread = (await Get(payment.Id)).Data;
+            Assert.Equal(new[] { "rent", "12.34" }, new[] { reread.Comments, reread.Amount });
         }
     }
 }
