@@ -306,12 +306,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             }
         }
         /// <summary>
-        /// The cast throws InvalidCastException unless the instance implements
-        /// IEnumerator&lt;CustomerAccount&gt;.
+        /// Enumerates this single account.
         /// </summary>
         public new IEnumerator<CustomerAccount> GetEnumerator()
         {
-            return (IEnumerator<CustomerAccount>)this;
+            yield return this;
         }
     }
 }
