@@ -229,7 +229,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<CustomerAccounts> GetEnumerator()
         {
-            return (IEnumerator<CustomerAccounts>)(object)this;
+            yield return this;
         }
     }
 }
