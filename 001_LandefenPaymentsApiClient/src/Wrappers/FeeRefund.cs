@@ -24,12 +24,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         	return this.FeeType; 
         }
         /// <summary>
-        /// The cast throws InvalidCastException unless the object implements
-        /// IEnumerator&lt;FeeRefund&gt;.
+        /// Enumerates this fee refund as a single item.
         /// </summary>
         public new IEnumerator<FeeRefund> GetEnumerator()
         {
-            return (IEnumerator<FeeRefund>)this;
+            yield return this;
         }
     }
 }
