@@ -271,12 +271,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// Casts this instance to the enumerator type. It throws InvalidCastException unless the
-        /// runtime type implements that interface.
+        /// Returns an enumerator that yields this instance once.
         /// </summary>
         public new IEnumerator<FundingAccounts> GetEnumerator()
         {
-            return (IEnumerator<FundingAccounts>)(object)this;
+            yield return this;
         }
 
     }
