@@ -263,11 +263,10 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
     /// <summary>
-    /// Casts this instance to the enumerator type. This throws InvalidCastException unless the
-    /// runtime type implements that interface.
+    /// Returns an enumerator that yields this instance.
     /// </summary>
     public new IEnumerator<PaymentSetups> GetEnumerator() {
-			return (IEnumerator<PaymentSetups>)(object) this;
+			yield return this;
         }
 
     }
