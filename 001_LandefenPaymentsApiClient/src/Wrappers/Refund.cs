@@ -295,7 +295,7 @@ public class  Refund: Base
 
 	       public new IEnumerator<Refund> GetEnumerator()
         	{
-		 return (IEnumerator<Refund>)(Object)this;
+		 yield return this;
 		}
 	       
 	    
