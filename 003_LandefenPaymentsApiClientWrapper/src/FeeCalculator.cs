@@ -143,7 +143,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
         public IEnumerator<FeeCalculator> GetEnumerator()
         {
-            return (IEnumerator<FeeCalculator>)this;
+            yield return this;
         }
     }
 }
