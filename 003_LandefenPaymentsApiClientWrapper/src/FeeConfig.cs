@@ -37,7 +37,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
         public IEnumerator<FeeConfig> GetEnumerator()
         {
-            return (IEnumerator<FeeConfig>) this;
+            yield return this;
         }
     }
 }
