@@ -33,7 +33,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
         public IEnumerator<FeeConfigDetails> GetEnumerator()
         {
-            return (IEnumerator<FeeConfigDetails>) this;
+            yield return this;
         }
     }
 }
