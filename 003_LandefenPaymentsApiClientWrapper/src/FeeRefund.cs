@@ -37,7 +37,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
         public IEnumerator<FeeRefund> GetEnumerator()
         {
-            return (IEnumerator<FeeRefund>) this;
+            yield return this;
         }
     }
 }
