@@ -25,6 +25,6 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public string GetPaymentResponseMsg() => PaymentResponseMsg;
 
-        public IEnumerator<PaymentNetworkResponse> GetEnumerator() => (IEnumerator<PaymentNetworkResponse>)this;
+        public IEnumerator<PaymentNetworkResponse> GetEnumerator() => new List<PaymentNetworkResponse> { this }.GetEnumerator();
     }
 }
