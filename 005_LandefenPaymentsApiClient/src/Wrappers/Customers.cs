@@ -315,7 +315,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<Customers> GetEnumerator() 
         {
-            return (IEnumerator<Customers>)this;
+            yield return this;
         }
     }
 }
