@@ -45,7 +45,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<FeeConfig> GetEnumerator() 
         {
-            return (IEnumerator<FeeConfig>)this;
+            yield return this;
         }
     }
 }
