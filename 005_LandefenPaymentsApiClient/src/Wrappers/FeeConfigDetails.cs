@@ -45,7 +45,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<FeeConfigDetails> GetEnumerator() 
         {
-            return (IEnumerator<FeeConfigDetails>)this;
+            yield return this;
         }
     }
 }
