@@ -580,7 +580,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<FeePayment> GetEnumerator() 
         {
-            return (IEnumerator<FeePayment>)this;
+            yield return this;
         }
     }
 }
