@@ -54,7 +54,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<FeeRefund> GetEnumerator() 
         {
-            return (IEnumerator<FeeRefund>)this;
+            yield return this;
         }
     }
 }
