@@ -726,7 +726,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		/// <returns>IEnumerator FundingAccount</returns>
 		public new IEnumerator<FundingAccount> GetEnumerator()
 		{
-			return (IEnumerator<FundingAccount>)this;
+			yield return this;
 		}	
 	}
 }
