@@ -11,10 +11,10 @@ namespace Landefen.PayoutsApi.Client.Utils
     public class ParamMap : Dictionary<string, List<string>>
     {
         /// <summary>
-        /// All reads and writes in this class go through this inner dictionary, not the inherited
-        /// one.
+        /// All reads and writes in this class go through this reference to the inherited
+        /// dictionary, so inherited members see the same entries.
         /// </summary>
-        private Dictionary<string, List<string>> _dictionary = new Dictionary<string, List<string>>();
+        private Dictionary<string, List<string>> _dictionary => this;
         public IEnumerable<string> Keys => _dictionary.Keys;
         /// <summary>
         /// Appends rather than replaces, so adding the same key twice keeps both values.
