@@ -88,7 +88,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
         public IEnumerator<Address> GetEnumerator()
         {
-            return (IEnumerator<Address>)(object)this;
+            yield return this;
         }
     }
 }

@@ -28,12 +28,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             return this.LastModified;
         }
         /// <summary>
-        /// The cast throws InvalidCastException unless this object itself implements
-        /// IEnumerator&lt;AuditInfo&gt;.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<AuditInfo> GetEnumerator()
         {
-            return (IEnumerator<AuditInfo>)this;
+            yield return this;
         }
     }
 }

@@ -77,12 +77,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             return this;
         }
         /// <summary>
-        /// Fails with InvalidCastException unless this object implements
-        /// IEnumerator&lt;Contact&gt;.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<Contact> GetEnumerator()
         {
-            return (IEnumerator<Contact>)this;
+            yield return this;
         }
     }
 }

@@ -474,12 +474,10 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
     /// <summary>
-    /// Hides the base enumerator by casting this instance straight to IEnumerator&lt;Customer&gt;.
-    /// The cast succeeds only if the runtime type implements that interface; otherwise it throws
-    /// InvalidCastException.
+    /// Enumerates this object as a single item.
     /// </summary>
     public new IEnumerator<Customer> GetEnumerator() {
-			return (IEnumerator<Customer>)(object) this;
+			yield return this;
         }
 
     }

@@ -128,11 +128,10 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// Casts this instance to the enumerator type. It throws InvalidCastException unless the
-        /// runtime type implements that interface.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<CustomerContact> GetEnumerator() {
-			return (IEnumerator<CustomerContact>)(object) this;
+			yield return this;
         }
 
     }

@@ -212,7 +212,7 @@ public class  Customers: Base
 
 	       public new IEnumerator<Customers> GetEnumerator()
         	{
-		 return (IEnumerator<Customers>)(Object)this;
+		 yield return this;
 		}
 	       
 	    

@@ -34,11 +34,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         	return this.Field; 
         }
         /// <summary>
-        /// Throws InvalidCastException unless this object implements IEnumerator&lt;Error&gt;.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<Error> GetEnumerator()
         {
-            return (IEnumerator<Error>)this;
+            yield return this;
         }
     }
 }

@@ -39,12 +39,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         	return this.Url; 
         }
         /// <summary>
-        /// The cast to IEnumerator&lt;Fee&gt; fails at run time unless the object implements that
-        /// interface.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<Fee> GetEnumerator()
         {
-            return (IEnumerator<Fee>)this;
+            yield return this;
         }
     }
 }

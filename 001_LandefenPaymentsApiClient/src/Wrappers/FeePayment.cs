@@ -369,7 +369,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<FeePayment> GetEnumerator()
         {
-            return (IEnumerator<FeePayment>)(object)this;
+            yield return this;
         }
     }
 }

@@ -149,11 +149,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             }
         }
         /// <summary>
-        /// The explicit cast fails at run time unless the object implements IEnumerator&lt;PBT&gt;.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<PBT> GetEnumerator()
         {
-            return (IEnumerator<PBT>)this;
+            yield return this;
         }
     }
 }

@@ -115,7 +115,7 @@ public class  PBTs: Base
 
 	       public new IEnumerator<PBTs> GetEnumerator()
         	{
-		 return (IEnumerator<PBTs>)(Object)this;
+		 yield return this;
 		}
 	       
 	    

@@ -426,7 +426,7 @@ public partial class  Payment: Base
 
 	       public new IEnumerator<Payment> GetEnumerator()
         	{
-		 return (IEnumerator<Payment>)(Object)this;
+		 yield return this;
 		}
 	       
 	    

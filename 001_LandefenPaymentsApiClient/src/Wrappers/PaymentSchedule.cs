@@ -90,12 +90,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             return this;
         }
         /// <summary>
-        /// Throws InvalidCastException unless the instance implements
-        /// IEnumerator&lt;PaymentSchedule&gt;.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<PaymentSchedule> GetEnumerator()
         {
-            return (IEnumerator<PaymentSchedule>)this;
+            yield return this;
         }
     }
 }

@@ -275,12 +275,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// Casts this instance to the enumerator type. It throws InvalidCastException unless the
-        /// runtime type implements that interface.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<Payments> GetEnumerator()
         {
-            return (IEnumerator<Payments>)(object)this;
+            yield return this;
         }
 
     }

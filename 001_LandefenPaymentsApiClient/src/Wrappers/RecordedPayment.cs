@@ -311,13 +311,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             }
         }
         /// <summary>
-        /// The cast only succeeds if the runtime object implements
-        /// IEnumerator&lt;RecordedPayment&gt;. Otherwise it throws InvalidCastException. The new
-        /// modifier hides the member inherited from Base.
+        /// Enumerates this object as a single item.
         /// </summary>
         public new IEnumerator<RecordedPayment> GetEnumerator()
         {
-            return (IEnumerator<RecordedPayment>)this;
+            yield return this;
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<Error> GetEnumerator() 
         {
-            return (IEnumerator<Error>)this;
+            yield return this;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<ErrorResponse> GetEnumerator() 
         {
-            return (IEnumerator<ErrorResponse>)this;
+            yield return this;
         }
     }
 }

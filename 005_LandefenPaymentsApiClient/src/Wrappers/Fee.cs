@@ -75,7 +75,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<Fee> GetEnumerator() 
         {
-            return (IEnumerator<Fee>)this;
+            yield return this;
         }
     }
 }

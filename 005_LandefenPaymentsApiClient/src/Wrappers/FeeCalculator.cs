@@ -283,7 +283,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public new IEnumerator<FeeCalculator> GetEnumerator() 
         {
-            return (IEnumerator<FeeCalculator>)this;
+            yield return this;
         }
     }
 }

@@ -394,7 +394,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		/// <returns>IEnumerator FundingAccount</returns>
 		public new IEnumerator<FundingAccounts> GetEnumerator()
 		{
-			return (IEnumerator<FundingAccounts>)this;
+			yield return this;
 		}
 	}
 }
