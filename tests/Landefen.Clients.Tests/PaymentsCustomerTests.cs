@@ -56,6 +56,9 @@ namespace Landefen.Clients.Tests
                 .Create(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(201, created.GetHttpStatusCode());
             Assert.Equal("ACTIVE", created.Status);
+            var enumerator = created.GetEnumerator();
+            Assert.True(enumerator.MoveNext());
+            Assert.Same(created, enumerator.Current);
 
             var read = Read(created.Id);
             Assert.Equal(new[] { "Ada", "King", reference, email, "555-0199" }, new[] { read.FirstName, read.MiddleName, read.CustomerReference, read.Email, read.MobilePhone });

@@ -74,6 +74,7 @@ namespace Landefen.Clients.Tests
             var created = service.CreatePayee(Request(new CreatePayeeRequest { PayeeReference = reference, Email = "old@example.com", Ssn = "123456789" }));
             Assert.Equal("201", created.HttpStatusCode);
             Assert.Equal("ACTIVE", created.Body.Status);
+            Assert.True(created.HeaderParams.ContainsKey("Content-Type"));
             string id = created.Body.Id;
 
             var fetched = service.GetPayee(Request<object>(null, Map("ID_PAYEE", id)));
