@@ -8,7 +8,7 @@ using Xunit;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Jobs 1, 2, 3 and 14: customers, customer contacts, customer accounts and the error path.
+    /// Customers, customer contacts, customer accounts and the error path.
     /// </summary>
     public class PaymentsCustomerTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Job 4: a customer's funding accounts added, listed, paged, read, updated, replaced and deleted.
+    /// A customer's funding accounts added, listed, paged, read, updated, replaced and deleted.
     /// </summary>
     public class PaymentsFundingAccountTests
     {

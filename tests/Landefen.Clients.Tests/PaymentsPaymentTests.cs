@@ -11,7 +11,7 @@ using PaymentList = Landefen.PaymentsApi.Client.Wrappers.Payments;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Jobs 5 to 9: payments, simple payment, recorded payments, refunds and payment
+    /// Payments, simple payment, recorded payments, refunds and payment
     /// authorizations, and one asynchronous PaymentApi call.
     /// </summary>
     public class PaymentsPaymentTests

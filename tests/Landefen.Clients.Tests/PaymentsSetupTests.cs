@@ -7,7 +7,7 @@ using Xunit;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Jobs 10 to 13: payment setups, PBT enrollment, fee payment and the fee calculator.
+    /// Payment setups, PBT enrollment, fee payment and the fee calculator.
     /// </summary>
     public class PaymentsSetupTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Landefen.Clients.Tests
 {
     /// <summary>
-    /// Jobs 15 to 20: the payouts services against the stand-in.
+    /// The payouts services against the stand-in.
     /// </summary>
     public class PayoutsTests
     {
