@@ -503,16 +503,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumerations
 
         /// <summary>
-        /// Yields this single object as a one-item sequence; the null check never fails for "this".
+        /// Yields this single object as a one-item sequence.
         /// </summary>
         public IEnumerator<FundingAccount> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
 
         #endregion

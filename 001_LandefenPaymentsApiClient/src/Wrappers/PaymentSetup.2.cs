@@ -488,17 +488,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumerations
 
         /// <summary>
-        /// Yields this single object so a response can be used where a sequence is expected; the
-        /// null check never fails for "this".
+        /// Yields this single object so a response can be used where a sequence is expected.
         /// </summary>
         public IEnumerator<PaymentSetup> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
 
         #endregion
@@ -554,12 +548,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         /// </summary>
         public IEnumerator<PaymentNetworkResponse> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
 
         #endregion

@@ -148,16 +148,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumerations
 
         /// <summary>
-        /// Yields this page as a one-item sequence; the null check never fails for "this".
+        /// Yields this page as a one-item sequence.
         /// </summary>
         public IEnumerator<RecordedPayments> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
 
         #endregion

@@ -72,12 +72,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         /// </summary>
         public IEnumerator<ResourceAudit> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
         #endregion
     }

@@ -77,16 +77,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumerations
 
         /// <summary>
-        /// Yields this source as a one-item sequence; the null check never fails for "this".
+        /// Yields this source as a one-item sequence.
         /// </summary>
         public IEnumerator<SourcePayment> GetEnumerator() {
 
-            var response = this;
-
-            if (response != null) {
-
-                yield return response;
-            }
+            yield return this;
         }
 
         #endregion
