@@ -7,7 +7,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 {
     /// <summary>
     /// A single funding account as returned by the service; its request methods are in
-    /// FundingAccount.2.cs.
+    /// FundingAccount.DetailsAndOperations.cs.
     /// </summary>
     public partial class FundingAccount : Base
     {
