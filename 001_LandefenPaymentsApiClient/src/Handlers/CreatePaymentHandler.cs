@@ -50,7 +50,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         var idempotentRequestKey = payment.GetInvocationContext().GetIdempotentRequestKey();
         var requestorType = payment.GetInvocationContext().GetRequestorType();
         var requestor = payment.GetInvocationContext().GetRequestor();
-        var idempotentRequestCustomerId = payment.GetID_CUSTOMER();
+        var customerId = payment.GetID_CUSTOMER();
         var body = PopulateBody(payment);
         var xopayHeaders = payment.GetInvocationContext().GetXOPAYHeaders();
         var traceId = payment.GetInvocationContext().GetTraceId();
@@ -65,7 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 idempotentRequestKey,
                 requestorType,
                 requestor,
-                idempotentRequestCustomerId,
+                customerId,
                 body,
                 xopayHeaders,
                 traceId

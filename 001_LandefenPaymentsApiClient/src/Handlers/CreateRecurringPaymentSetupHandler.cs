@@ -49,7 +49,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         var idempotentRequestKey = paymentSetup.GetInvocationContext().GetIdempotentRequestKey();
         var requestorType = paymentSetup.GetInvocationContext().GetRequestorType();
         var requestor = paymentSetup.GetInvocationContext().GetRequestor();
-        var idempotentRequestCustomerId = paymentSetup.GetID_CUSTOMER();
+        var customerId = paymentSetup.GetID_CUSTOMER();
         var body = PopulateBody(paymentSetup);
         var xopayHeaders = paymentSetup.GetInvocationContext().GetXOPAYHeaders();
         var traceId = paymentSetup.GetInvocationContext().GetTraceId();
@@ -64,7 +64,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 idempotentRequestKey,
                 requestorType,
                 requestor,
-                idempotentRequestCustomerId,
+                customerId,
                 body,
                 xopayHeaders,
                 traceId

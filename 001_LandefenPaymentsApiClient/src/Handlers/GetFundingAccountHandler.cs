@@ -50,7 +50,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         var requestorType = fundingAccount.GetInvocationContext().GetRequestorType();
         var requestor = fundingAccount.GetInvocationContext().GetRequestor();
         var fundingAccountId = fundingAccount.GetID_FUNDING_ACCOUNT();
-        var idempotentRequestCustomerId = fundingAccount.GetID_CUSTOMER();
+        var customerId = fundingAccount.GetID_CUSTOMER();
         var xopayHeaders = fundingAccount.GetInvocationContext().GetXOPAYHeaders();
         var traceId = fundingAccount.GetInvocationContext().GetTraceId();
       
@@ -65,7 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 requestorType,
                 requestor,
                 fundingAccountId,
-                idempotentRequestCustomerId,
+                customerId,
                 xopayHeaders,
                 traceId
             

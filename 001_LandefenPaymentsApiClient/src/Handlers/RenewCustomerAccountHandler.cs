@@ -52,7 +52,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         // The account id is passed as its own argument alongside the body built from the same
         // object.
         var customerAccountId = customerAccount.GetID_CUSTOMER_ACCOUNT();
-        var idempotentRequestCustomerId = customerAccount.GetID_CUSTOMER();
+        var customerId = customerAccount.GetID_CUSTOMER();
         var body = PopulateBody(customerAccount);
         var xopayHeaders = customerAccount.GetInvocationContext().GetXOPAYHeaders();
         var traceId = customerAccount.GetInvocationContext().GetTraceId();
@@ -68,7 +68,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 requestorType,
                 requestor,
                 customerAccountId,
-                idempotentRequestCustomerId,
+                customerId,
                 body,
                 xopayHeaders,
                 traceId

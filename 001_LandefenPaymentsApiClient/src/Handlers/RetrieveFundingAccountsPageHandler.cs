@@ -49,7 +49,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         var idempotentRequestKey = fundingAccounts.GetInvocationContext().GetIdempotentRequestKey();
         var requestorType = fundingAccounts.GetInvocationContext().GetRequestorType();
         var requestor = fundingAccounts.GetInvocationContext().GetRequestor();
-        var idempotentRequestCustomerId = fundingAccounts.GetID_CUSTOMER();
+        var customerId = fundingAccounts.GetID_CUSTOMER();
         var queryId = fundingAccounts.GetQueryId();
         var xopayHeaders = fundingAccounts.GetInvocationContext().GetXOPAYHeaders();
         var traceId = fundingAccounts.GetInvocationContext().GetTraceId();
@@ -67,7 +67,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 idempotentRequestKey,
                 requestorType,
                 requestor,
-                idempotentRequestCustomerId,
+                customerId,
                 queryId,
                 xopayHeaders,
                 traceId,

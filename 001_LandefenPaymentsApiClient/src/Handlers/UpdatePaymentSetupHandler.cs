@@ -48,7 +48,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         // The setup id goes to the API separately from the body, so it must be set on the wrapper
         // even though the body is also built from it.
         var paymentSetupId = paymentSetup.GetID_PAYMENT_SETUP();
-        var idempotentRequestCustomerId = paymentSetup.GetID_CUSTOMER();
+        var customerId = paymentSetup.GetID_CUSTOMER();
         var body = PopulateBody(paymentSetup);
         var xopayHeaders = paymentSetup.GetInvocationContext().GetXOPAYHeaders();
         var traceId = paymentSetup.GetInvocationContext().GetTraceId();
@@ -64,7 +64,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 requestorType,
                 requestor,
                 paymentSetupId,
-                idempotentRequestCustomerId,
+                customerId,
                 body,
                 xopayHeaders,
                 traceId
