@@ -39,24 +39,24 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             FundingAccountApi apiInstance = new FundingAccountApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + fundingAccount.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)fundingAccount.GetInvocationContext().GetChannel();
-                        string clientKey = (string)fundingAccount.GetInvocationContext().GetClientKey();
-                        string product = (string)fundingAccount.GetInvocationContext().GetProduct();
-                        string timestamp = (string)fundingAccount.GetInvocationContext().GetTimestamp();
+                        string channel = fundingAccount.GetInvocationContext().GetChannel();
+                        string clientKey = fundingAccount.GetInvocationContext().GetClientKey();
+                        string product = fundingAccount.GetInvocationContext().GetProduct();
+                        string timestamp = fundingAccount.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)fundingAccount.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)fundingAccount.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)fundingAccount.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = fundingAccount.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = fundingAccount.GetInvocationContext().GetRequestorType();
+                        string requestor = fundingAccount.GetInvocationContext().GetRequestor();
                         // The customer id is sent as its own argument; the body is built from the
                         // whole wrapper below.
                         string iDCUSTOMER = fundingAccount.GetID_CUSTOMER();
                         AddFundingAccountRequest addFundingAccountRequest = PopulateBody(fundingAccount);
                         string xOPAYHeaders = fundingAccount.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)fundingAccount.GetInvocationContext().GetTraceId();
+                        string traceId = fundingAccount.GetInvocationContext().GetTraceId();
                         // The argument order must match the AddFundingAccount signature exactly,
                         // since most arguments are strings and a swap still compiles.
                         ApiResponse<FundingAccountResponse> resp = apiInstance.AddFundingAccount(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, iDCUSTOMER, addFundingAccountRequest, xOPAYHeaders, traceId);

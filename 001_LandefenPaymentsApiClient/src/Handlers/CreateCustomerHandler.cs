@@ -40,21 +40,21 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             CustomerApi apiInstance = new CustomerApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + customer.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)customer.GetInvocationContext().GetChannel();
-                        string clientKey = (string)customer.GetInvocationContext().GetClientKey();
-                        string product = (string)customer.GetInvocationContext().GetProduct();
-                        string timestamp = (string)customer.GetInvocationContext().GetTimestamp();
+                        string channel = customer.GetInvocationContext().GetChannel();
+                        string clientKey = customer.GetInvocationContext().GetClientKey();
+                        string product = customer.GetInvocationContext().GetProduct();
+                        string timestamp = customer.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)customer.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)customer.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)customer.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = customer.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = customer.GetInvocationContext().GetRequestorType();
+                        string requestor = customer.GetInvocationContext().GetRequestor();
                         CreateCustomerRequest createCustomerRequest = PopulateBody(customer);
                         string xOPAYHeaders = customer.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)customer.GetInvocationContext().GetTraceId();
+                        string traceId = customer.GetInvocationContext().GetTraceId();
                         ApiResponse<CustomerResponse> resp = apiInstance.CreateCustomer(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, createCustomerRequest, xOPAYHeaders, traceId);
                         result = WrapResponse(resp.Data);
                         // An empty body still yields a non-null result so headers and status can

@@ -39,25 +39,25 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             RefundApi apiInstance = new RefundApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + refund.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)refund.GetInvocationContext().GetChannel();
-                        string clientKey = (string)refund.GetInvocationContext().GetClientKey();
-                        string product = (string)refund.GetInvocationContext().GetProduct();
-                        string timestamp = (string)refund.GetInvocationContext().GetTimestamp();
+                        string channel = refund.GetInvocationContext().GetChannel();
+                        string clientKey = refund.GetInvocationContext().GetClientKey();
+                        string product = refund.GetInvocationContext().GetProduct();
+                        string timestamp = refund.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)refund.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)refund.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)refund.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = refund.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = refund.GetInvocationContext().GetRequestorType();
+                        string requestor = refund.GetInvocationContext().GetRequestor();
                         // The payment and customer ids go separately to the API call, in addition
                         // to whatever the body copy carries.
                         string iDPAYMENT = refund.GetID_PAYMENT();
                         string iDCUSTOMER = refund.GetID_CUSTOMER();
                         CreateRefundRequest createRefundRequest = PopulateBody(refund);
                         string xOPAYHeaders = refund.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)refund.GetInvocationContext().GetTraceId();
+                        string traceId = refund.GetInvocationContext().GetTraceId();
                         ApiResponse<RefundResponse> resp = apiInstance.CreateRefund(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, iDPAYMENT, iDCUSTOMER, createRefundRequest, xOPAYHeaders, traceId);
                         result = WrapResponse(resp.Data);
                         // An empty body still yields a non-null result so headers and status can

@@ -38,25 +38,25 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             PaymentApi apiInstance = new PaymentApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + payment.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)payment.GetInvocationContext().GetChannel();
-                        string clientKey = (string)payment.GetInvocationContext().GetClientKey();
-                        string product = (string)payment.GetInvocationContext().GetProduct();
-                        string timestamp = (string)payment.GetInvocationContext().GetTimestamp();
+                        string channel = payment.GetInvocationContext().GetChannel();
+                        string clientKey = payment.GetInvocationContext().GetClientKey();
+                        string product = payment.GetInvocationContext().GetProduct();
+                        string timestamp = payment.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)payment.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)payment.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)payment.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = payment.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = payment.GetInvocationContext().GetRequestorType();
+                        string requestor = payment.GetInvocationContext().GetRequestor();
                         string iDPAYMENT = payment.GetID_PAYMENT();
                         string iDCUSTOMER = payment.GetID_CUSTOMER();
                         // The delete call carries a body as well as the path ids, built from the
                         // same Payment wrapper.
                         DeletePaymentRequest deletePaymentRequest = PopulateBody(payment);
                         string xOPAYHeaders = payment.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)payment.GetInvocationContext().GetTraceId();
+                        string traceId = payment.GetInvocationContext().GetTraceId();
                         ApiResponse<DeleteResponse> resp = apiInstance.DeletePayment(channel, clientKey, product, timestamp, idempotentRequestKey, requestorType, requestor, iDPAYMENT, iDCUSTOMER, deletePaymentRequest, xOPAYHeaders, traceId);
                         result = WrapResponse(resp.Data);
                         // An empty body, common for deletes, still yields a non-null Payment so

@@ -41,21 +41,21 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             FundingAccountApi apiInstance = new FundingAccountApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + fundingAccounts.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)fundingAccounts.GetInvocationContext().GetChannel();
-                        string clientKey = (string)fundingAccounts.GetInvocationContext().GetClientKey();
-                        string product = (string)fundingAccounts.GetInvocationContext().GetProduct();
-                        string timestamp = (string)fundingAccounts.GetInvocationContext().GetTimestamp();
+                        string channel = fundingAccounts.GetInvocationContext().GetChannel();
+                        string clientKey = fundingAccounts.GetInvocationContext().GetClientKey();
+                        string product = fundingAccounts.GetInvocationContext().GetProduct();
+                        string timestamp = fundingAccounts.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)fundingAccounts.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)fundingAccounts.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)fundingAccounts.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = fundingAccounts.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = fundingAccounts.GetInvocationContext().GetRequestorType();
+                        string requestor = fundingAccounts.GetInvocationContext().GetRequestor();
                         string iDCUSTOMER = fundingAccounts.GetID_CUSTOMER();
                         string xOPAYHeaders = fundingAccounts.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)fundingAccounts.GetInvocationContext().GetTraceId();
+                        string traceId = fundingAccounts.GetInvocationContext().GetTraceId();
                         string pageSize = fundingAccounts.GetPageSize();
                         string accountNumber = fundingAccounts.GetAccountNumber();
                         // Status and account type filters are lists; other filters are single

@@ -42,21 +42,21 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             PaymentSetupApi apiInstance = new PaymentSetupApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + paymentSetups.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)paymentSetups.GetInvocationContext().GetChannel();
-                        string clientKey = (string)paymentSetups.GetInvocationContext().GetClientKey();
-                        string product = (string)paymentSetups.GetInvocationContext().GetProduct();
-                        string timestamp = (string)paymentSetups.GetInvocationContext().GetTimestamp();
+                        string channel = paymentSetups.GetInvocationContext().GetChannel();
+                        string clientKey = paymentSetups.GetInvocationContext().GetClientKey();
+                        string product = paymentSetups.GetInvocationContext().GetProduct();
+                        string timestamp = paymentSetups.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one; a caller-supplied value is sent as is.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)paymentSetups.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)paymentSetups.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)paymentSetups.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = paymentSetups.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = paymentSetups.GetInvocationContext().GetRequestorType();
+                        string requestor = paymentSetups.GetInvocationContext().GetRequestor();
                         string xOPAYHeaders = paymentSetups.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)paymentSetups.GetInvocationContext().GetTraceId();
-                        string idCustomer = (string)paymentSetups.GetIdCustomer();
+                        string traceId = paymentSetups.GetInvocationContext().GetTraceId();
+                        string idCustomer = paymentSetups.GetIdCustomer();
                         string idFundingAccount = paymentSetups.GetIdFundingAccount();
                         string idCustomerAccount = paymentSetups.GetIdCustomerAccount();
                         string confirmationNumber = paymentSetups.GetConfirmationNumber();

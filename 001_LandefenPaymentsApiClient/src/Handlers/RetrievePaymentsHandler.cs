@@ -40,21 +40,21 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             };
             PaymentApi apiInstance = new PaymentApi(conf);
                 log.Info("IdempotentRequestKey ==>> " + payments.GetInvocationContext().GetIdempotentRequestKey());
-                        string channel = (string)payments.GetInvocationContext().GetChannel();
-                        string clientKey = (string)payments.GetInvocationContext().GetClientKey();
-                        string product = (string)payments.GetInvocationContext().GetProduct();
-                        string timestamp = (string)payments.GetInvocationContext().GetTimestamp();
+                        string channel = payments.GetInvocationContext().GetChannel();
+                        string clientKey = payments.GetInvocationContext().GetClientKey();
+                        string product = payments.GetInvocationContext().GetProduct();
+                        string timestamp = payments.GetInvocationContext().GetTimestamp();
                         // A missing timestamp is filled in here so the signed request always
                         // carries one.
                         if(timestamp == null) {
                             timestamp = CommonUtil.GetTimeStamp();
                         }
-                        string idempotentRequestKey = (string)payments.GetInvocationContext().GetIdempotentRequestKey();
-                        string requestorType = (string)payments.GetInvocationContext().GetRequestorType();
-                        string requestor = (string)payments.GetInvocationContext().GetRequestor();
+                        string idempotentRequestKey = payments.GetInvocationContext().GetIdempotentRequestKey();
+                        string requestorType = payments.GetInvocationContext().GetRequestorType();
+                        string requestor = payments.GetInvocationContext().GetRequestor();
                         string xOPAYHeaders = payments.GetInvocationContext().GetXOPAYHeaders();
-                        string traceId = (string)payments.GetInvocationContext().GetTraceId();
-                        string idCustomer = (string)payments.GetIdCustomer();
+                        string traceId = payments.GetInvocationContext().GetTraceId();
+                        string idCustomer = payments.GetIdCustomer();
                         string idFundingAccount = payments.GetIdFundingAccount();
                         string idCustomerAccount = payments.GetIdCustomerAccount();
                         string confirmationNumber = payments.GetConfirmationNumber();
