@@ -148,7 +148,7 @@ namespace Landefen.PaymentsApi.Client.Client
             var request = PrepareRequest(path, method, queryParams, postBody, headerParams, formParams, fileParams, pathParams, contentType);
             var response = RestClient.Execute(request);
             log.Debug(method + " " + path + " returned " + (int) response.StatusCode);
-            return (Object) response;
+            return response;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Landefen.PaymentsApi.Client.Client
             var request = PrepareRequest(path, method, queryParams, postBody, headerParams, formParams, fileParams, pathParams, contentType);
             var response = await RestClient.ExecuteAsync(request);
             log.Debug(method + " " + path + " returned " + (int) response.StatusCode);
-            return (Object) response;
+            return response;
         }
 
         /// <summary>

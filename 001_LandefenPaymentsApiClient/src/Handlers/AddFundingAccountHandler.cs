@@ -76,8 +76,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private AddFundingAccountRequest PopulateBody(FundingAccount FundingAccount) {
             string strFundingAccount = conf.ApiClient.Serialize(FundingAccount);
-            AddFundingAccountRequest addFundingAccountRequest = (AddFundingAccountRequest) conf.ApiClient.DeserializeString(strFundingAccount, typeof(AddFundingAccountRequest)); 
-            return addFundingAccountRequest;
+            return (AddFundingAccountRequest) conf.ApiClient.DeserializeString(strFundingAccount, typeof(AddFundingAccountRequest));
         }    
 
         /// <summary>
@@ -86,8 +85,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private FundingAccount WrapResponse(FundingAccountResponse FundingAccountResponse) {
             string strFundingAccountResponse = conf.ApiClient.Serialize(FundingAccountResponse);            
-            FundingAccount wrapFundingAccountResponse = (FundingAccount) conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(FundingAccount)); 
-            return wrapFundingAccountResponse;
+            return (FundingAccount) conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(FundingAccount));
         }    
 
     }

@@ -69,8 +69,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CancelPaymentAuthorizationRequest PopulateBody(PaymentAuthorization PaymentAuthorization)
         {
             string json = conf.ApiClient.Serialize(PaymentAuthorization);
-            CancelPaymentAuthorizationRequest CancelPaymentAuthorizationRequest = (CancelPaymentAuthorizationRequest) conf.ApiClient.DeserializeString(json, typeof(CancelPaymentAuthorizationRequest));
-            return CancelPaymentAuthorizationRequest;
+            return (CancelPaymentAuthorizationRequest) conf.ApiClient.DeserializeString(json, typeof(CancelPaymentAuthorizationRequest));
         }
 
         private Configuration conf = null;

@@ -87,8 +87,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
             }
             // Fields whose names do not match CreateCustomerRequest are dropped by this round
             // trip.
-            CreateCustomerRequest createCustomerRequest = (CreateCustomerRequest) conf.ApiClient.DeserializeString(strCustomer, typeof(CreateCustomerRequest)); 
-            return createCustomerRequest;
+            return (CreateCustomerRequest) conf.ApiClient.DeserializeString(strCustomer, typeof(CreateCustomerRequest));
         }    
 
         /// <summary>
@@ -97,8 +96,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private Customer WrapResponse(CustomerResponse CustomerResponse) {
             string strCustomerResponse = conf.ApiClient.Serialize(CustomerResponse);            
-            Customer wrapCustomerResponse = (Customer) conf.ApiClient.DeserializeString(strCustomerResponse, typeof(Customer)); 
-            return wrapCustomerResponse;
+            return (Customer) conf.ApiClient.DeserializeString(strCustomerResponse, typeof(Customer));
         }    
 
     }

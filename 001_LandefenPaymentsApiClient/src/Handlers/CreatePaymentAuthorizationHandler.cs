@@ -78,9 +78,7 @@ var apiResponse = apiInstance.CreatePaymentAuthorization(channelvar, clientKeyva
         private CreatePaymentAuthorizationRequest PopulateBody(PaymentAuthorization PaymentAuthorization)
         {
             var serializedData = conf.ApiClient.Serialize(PaymentAuthorization);
-            CreatePaymentAuthorizationRequest body = (CreatePaymentAuthorizationRequest) conf.ApiClient.DeserializeString(serializedData, typeof(CreatePaymentAuthorizationRequest));
-            
-            return body;
+            return (CreatePaymentAuthorizationRequest) conf.ApiClient.DeserializeString(serializedData, typeof(CreatePaymentAuthorizationRequest));
         }
      
        /// <summary>
@@ -89,9 +87,7 @@ var apiResponse = apiInstance.CreatePaymentAuthorization(channelvar, clientKeyva
        private PaymentAuthorization WrapResponse(PaymentAuthorizationResponse PaymentAuthorizationResponse)
         {
             var serializedData = conf.ApiClient.Serialize(PaymentAuthorizationResponse);
-            PaymentAuthorization wrapper = (PaymentAuthorization) conf.ApiClient.DeserializeString(serializedData, typeof(PaymentAuthorization));
-            
-            return wrapper;
+            return (PaymentAuthorization) conf.ApiClient.DeserializeString(serializedData, typeof(PaymentAuthorization));
         }
     }
 }

@@ -87,8 +87,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CreatePaymentRequest PopulateBody(Payment Payment)
         {
             var json = conf.ApiClient.Serialize(Payment); 
-		Models.CreatePaymentRequest CreatePaymentRequest = (Models.CreatePaymentRequest)conf.ApiClient.DeserializeString(json, typeof(Models.CreatePaymentRequest));
-		return CreatePaymentRequest; 
+		return (Models.CreatePaymentRequest)conf.ApiClient.DeserializeString(json, typeof(Models.CreatePaymentRequest));
 
         }
 
@@ -99,8 +98,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Payment WrapResponse(PaymentResponse PaymentResponse)
         {
            var json = conf.ApiClient.Serialize(PaymentResponse); 
-		Wrappers.Payment Payment= (Wrappers.Payment)conf.ApiClient.DeserializeString(json, typeof(Wrappers.Payment));
-		return Payment; 
+		return (Wrappers.Payment)conf.ApiClient.DeserializeString(json, typeof(Wrappers.Payment));
         }
 
     }

@@ -86,8 +86,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CreatePaymentSetupRequest PopulateBody(PaymentSetup PaymentSetup)
         {
             var json = conf.ApiClient.Serialize(PaymentSetup); 
-		Models.CreatePaymentSetupRequest CreatePaymentSetupRequest = (Models.CreatePaymentSetupRequest)conf.ApiClient.DeserializeString(json, typeof(Models.CreatePaymentSetupRequest));
-		return CreatePaymentSetupRequest; 
+		return (Models.CreatePaymentSetupRequest)conf.ApiClient.DeserializeString(json, typeof(Models.CreatePaymentSetupRequest));
 
         }
 
@@ -97,8 +96,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PaymentSetup WrapResponse(PaymentSetupResponse PaymentSetupResponse)
         {
            var json = conf.ApiClient.Serialize(PaymentSetupResponse); 
-		Wrappers.PaymentSetup PaymentSetup= (Wrappers.PaymentSetup)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PaymentSetup));
-		return PaymentSetup; 
+		return (Wrappers.PaymentSetup)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PaymentSetup));
         }
 
     }

@@ -75,8 +75,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private CreateRefundRequest PopulateBody(Refund Refund) {
             string strRefund = conf.ApiClient.Serialize(Refund);
-            CreateRefundRequest createRefundRequest = (CreateRefundRequest) conf.ApiClient.DeserializeString(strRefund, typeof(CreateRefundRequest)); 
-            return createRefundRequest;
+            return (CreateRefundRequest) conf.ApiClient.DeserializeString(strRefund, typeof(CreateRefundRequest));
         }    
 
         /// <summary>
@@ -85,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private Refund WrapResponse(RefundResponse RefundResponse) {
             string strRefundResponse = conf.ApiClient.Serialize(RefundResponse);            
-            Refund wrapRefundResponse = (Refund) conf.ApiClient.DeserializeString(strRefundResponse, typeof(Refund)); 
-            return wrapRefundResponse;
+            return (Refund) conf.ApiClient.DeserializeString(strRefundResponse, typeof(Refund));
         }    
 
     }

@@ -89,8 +89,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private DeleteFundingAccountRequest PopulateBody (FundingAccount FundingAccount)
         {
             string strFundingAccount = conf.ApiClient.Serialize(FundingAccount);
-            DeleteFundingAccountRequest body = (DeleteFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(DeleteFundingAccountRequest));
-            return body;
+            return (DeleteFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(DeleteFundingAccountRequest));
         }
         
         /// <summary>
@@ -100,8 +99,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private FundingAccount WrapResponse(DeleteResponse DeleteResponse)
         {
             string strDeleteResponse = conf.ApiClient.Serialize(DeleteResponse);
-            FundingAccount funding = (FundingAccount)conf.ApiClient.DeserializeString(strDeleteResponse, typeof(FundingAccount));
-            return funding;
+            return (FundingAccount)conf.ApiClient.DeserializeString(strDeleteResponse, typeof(FundingAccount));
         }
     }
 }

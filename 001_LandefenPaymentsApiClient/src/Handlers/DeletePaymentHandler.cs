@@ -74,8 +74,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private DeletePaymentRequest PopulateBody(Payment Payment) {
             string strPayment = conf.ApiClient.Serialize(Payment);
-            DeletePaymentRequest deletePaymentRequest = (DeletePaymentRequest) conf.ApiClient.DeserializeString(strPayment, typeof(DeletePaymentRequest)); 
-            return deletePaymentRequest;
+            return (DeletePaymentRequest) conf.ApiClient.DeserializeString(strPayment, typeof(DeletePaymentRequest));
         }    
 
         /// <summary>
@@ -84,8 +83,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private Payment WrapResponse(DeleteResponse DeleteResponse) {
             string strDeleteResponse = conf.ApiClient.Serialize(DeleteResponse);            
-            Payment wrapDeleteResponse = (Payment) conf.ApiClient.DeserializeString(strDeleteResponse, typeof(Payment)); 
-            return wrapDeleteResponse;
+            return (Payment) conf.ApiClient.DeserializeString(strDeleteResponse, typeof(Payment));
         }    
 
     }

@@ -88,8 +88,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private DeletePaymentSetupRequest PopulateBody (PaymentSetup PaymentSetup)
         {
             string strPaymentSetup = conf.ApiClient.Serialize(PaymentSetup);
-            DeletePaymentSetupRequest body = (DeletePaymentSetupRequest)conf.ApiClient.DeserializeString(strPaymentSetup, typeof(DeletePaymentSetupRequest));
-            return body;
+            return (DeletePaymentSetupRequest)conf.ApiClient.DeserializeString(strPaymentSetup, typeof(DeletePaymentSetupRequest));
         }
         
         /// <summary>
@@ -99,8 +98,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PaymentSetup WrapResponse(DeleteResponse DeleteResponse)
         {
             string strDeleteResponse = conf.ApiClient.Serialize(DeleteResponse);
-            PaymentSetup paymentSetup = (PaymentSetup)conf.ApiClient.DeserializeString(strDeleteResponse, typeof(PaymentSetup));
-            return paymentSetup;
+            return (PaymentSetup)conf.ApiClient.DeserializeString(strDeleteResponse, typeof(PaymentSetup));
         }
     }
 }

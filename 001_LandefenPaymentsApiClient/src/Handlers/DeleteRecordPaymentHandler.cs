@@ -64,8 +64,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private DeleteRecordedPaymentRequest PopulateBody(RecordedPayment RecordedPayment)
         {
             string json = conf.ApiClient.Serialize(RecordedPayment);
-            DeleteRecordedPaymentRequest DeleteRecordedPaymentRequest = (DeleteRecordedPaymentRequest) conf.ApiClient.DeserializeString(json, typeof(DeleteRecordedPaymentRequest));
-            return DeleteRecordedPaymentRequest;
+            return (DeleteRecordedPaymentRequest) conf.ApiClient.DeserializeString(json, typeof(DeleteRecordedPaymentRequest));
         }
 
         private Configuration conf = null;

@@ -65,8 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CustomerAccount WrapResponse(CustomerAccountResponse CustomerAccountResponse)
         {
             string json = conf.ApiClient.Serialize(CustomerAccountResponse);
-            CustomerAccount ret = (CustomerAccount) conf.ApiClient.DeserializeString(json, typeof(CustomerAccount));
-            return ret;
+            return (CustomerAccount) conf.ApiClient.DeserializeString(json, typeof(CustomerAccount));
         }
 
         private Configuration conf = null;

@@ -84,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Customer WrapResponse(CustomerResponse CustomerResponse)
         {
             string strCustomerResponse = conf.ApiClient.Serialize(CustomerResponse);
-            Customer cust = (Customer)conf.ApiClient.DeserializeString(strCustomerResponse, typeof(Customer));
-            return cust;
+            return (Customer)conf.ApiClient.DeserializeString(strCustomerResponse, typeof(Customer));
         }
     }
 }

@@ -86,8 +86,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private FundingAccount WrapResponse(FundingAccountResponse FundingAccountResponse)
         {
            var json = conf.ApiClient.Serialize(FundingAccountResponse); 
-		Wrappers.FundingAccount FundingAccount= (Wrappers.FundingAccount)conf.ApiClient.DeserializeString(json, typeof(Wrappers.FundingAccount));
-		return FundingAccount; 
+		return (Wrappers.FundingAccount)conf.ApiClient.DeserializeString(json, typeof(Wrappers.FundingAccount));
         }
 
     }

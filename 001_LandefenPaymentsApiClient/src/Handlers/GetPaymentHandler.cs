@@ -77,9 +77,7 @@ var apiResponse = apiInstance.GetPayment(channelvar, clientKeyvar, productvar, t
        private Payment WrapResponse(PaymentResponse PaymentResponse)
         {
             var serializedData = conf.ApiClient.Serialize(PaymentResponse);
-            Payment wrapper = (Payment) conf.ApiClient.DeserializeString(serializedData, typeof(Payment));
-            
-            return wrapper;
+            return (Payment) conf.ApiClient.DeserializeString(serializedData, typeof(Payment));
         }
     }
 }

@@ -67,8 +67,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PaymentSetup WrapResponse(PaymentSetupResponse PaymentSetupResponse)
         {
             string json = conf.ApiClient.Serialize(PaymentSetupResponse);
-            PaymentSetup ret = (PaymentSetup) conf.ApiClient.DeserializeString(json, typeof(PaymentSetup));
-            return ret;
+            return (PaymentSetup) conf.ApiClient.DeserializeString(json, typeof(PaymentSetup));
         }
 
         private Configuration conf = null;

@@ -65,8 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Refund WrapResponse(RefundResponse RefundResponse)
         {
             string json = conf.ApiClient.Serialize(RefundResponse);
-            Refund ret = (Refund) conf.ApiClient.DeserializeString(json, typeof(Refund));
-            return ret;
+            return (Refund) conf.ApiClient.DeserializeString(json, typeof(Refund));
         }
 
         private Configuration conf = null;

@@ -82,8 +82,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private InitiateContactVerificationRequest PopulateBody (CustomerContact CustomerContact)
         {
             string strCustomerContact = conf.ApiClient.Serialize(CustomerContact);
-            InitiateContactVerificationRequest body = (InitiateContactVerificationRequest)conf.ApiClient.DeserializeString(strCustomerContact, typeof(InitiateContactVerificationRequest));
-            return body;
+            return (InitiateContactVerificationRequest)conf.ApiClient.DeserializeString(strCustomerContact, typeof(InitiateContactVerificationRequest));
         }
     }
 }

@@ -83,17 +83,13 @@ var apiResponse = apiInstance.LinkCustomerContact(channelvar, clientKeyvar, prod
         private LinkCustomerContactRequest PopulateBody(CustomerContact CustomerContact)
         {
             var serializedData = conf.ApiClient.Serialize(CustomerContact);
-            LinkCustomerContactRequest body = (LinkCustomerContactRequest) conf.ApiClient.DeserializeString(serializedData, typeof(LinkCustomerContactRequest));
-            
-            return body;
+            return (LinkCustomerContactRequest) conf.ApiClient.DeserializeString(serializedData, typeof(LinkCustomerContactRequest));
         }
      
        private CustomerContact WrapResponse(CustomerContactResponse CustomerContactResponse)
         {
             var serializedData = conf.ApiClient.Serialize(CustomerContactResponse);
-            CustomerContact wrapper = (CustomerContact) conf.ApiClient.DeserializeString(serializedData, typeof(CustomerContact));
-            
-            return wrapper;
+            return (CustomerContact) conf.ApiClient.DeserializeString(serializedData, typeof(CustomerContact));
         }
     }
 }

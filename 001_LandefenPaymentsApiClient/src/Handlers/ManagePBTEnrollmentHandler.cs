@@ -84,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private ManagePBTRequest PopulateBody(PBT PBT)
         {
             var json = conf.ApiClient.Serialize(PBT); 
-		Models.ManagePBTRequest ManagePBTRequest = (Models.ManagePBTRequest)conf.ApiClient.DeserializeString(json, typeof(Models.ManagePBTRequest));
-		return ManagePBTRequest; 
+		return (Models.ManagePBTRequest)conf.ApiClient.DeserializeString(json, typeof(Models.ManagePBTRequest));
 
         }
 
@@ -95,8 +94,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PBT WrapResponse(PBTEnrollmentResponse PBTEnrollmentResponse)
         {
            var json = conf.ApiClient.Serialize(PBTEnrollmentResponse); 
-		Wrappers.PBT PBT= (Wrappers.PBT)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PBT));
-		return PBT; 
+		return (Wrappers.PBT)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PBT));
         }
 
     }

@@ -78,17 +78,13 @@ var apiResponse = apiInstance.RecordPayment(channelvar, clientKeyvar, productvar
         private RecordPaymentRequest PopulateBody(RecordedPayment RecordedPayment)
         {
             var serializedData = conf.ApiClient.Serialize(RecordedPayment);
-            RecordPaymentRequest body = (RecordPaymentRequest) conf.ApiClient.DeserializeString(serializedData, typeof(RecordPaymentRequest));
-            
-            return body;
+            return (RecordPaymentRequest) conf.ApiClient.DeserializeString(serializedData, typeof(RecordPaymentRequest));
         }
      
        private RecordedPayment WrapResponse(RecordedPaymentResponse RecordedPaymentResponse)
         {
             var serializedData = conf.ApiClient.Serialize(RecordedPaymentResponse);
-            RecordedPayment wrapper = (RecordedPayment) conf.ApiClient.DeserializeString(serializedData, typeof(RecordedPayment));
-            
-            return wrapper;
+            return (RecordedPayment) conf.ApiClient.DeserializeString(serializedData, typeof(RecordedPayment));
         }
     }
 }

@@ -90,8 +90,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private RenewCustomerAccountRequest PopulateBody(CustomerAccount CustomerAccount)
         {
             var json = conf.ApiClient.Serialize(CustomerAccount); 
-		Models.RenewCustomerAccountRequest RenewCustomerAccountRequest = (Models.RenewCustomerAccountRequest)conf.ApiClient.DeserializeString(json, typeof(Models.RenewCustomerAccountRequest));
-		return RenewCustomerAccountRequest; 
+		return (Models.RenewCustomerAccountRequest)conf.ApiClient.DeserializeString(json, typeof(Models.RenewCustomerAccountRequest));
 
         }
 
@@ -101,8 +100,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CustomerAccount WrapResponse(CustomerAccountResponse CustomerAccountResponse)
         {
            var json = conf.ApiClient.Serialize(CustomerAccountResponse); 
-		Wrappers.CustomerAccount CustomerAccount= (Wrappers.CustomerAccount)conf.ApiClient.DeserializeString(json, typeof(Wrappers.CustomerAccount));
-		return CustomerAccount; 
+		return (Wrappers.CustomerAccount)conf.ApiClient.DeserializeString(json, typeof(Wrappers.CustomerAccount));
         }
 
     }

@@ -81,17 +81,13 @@ var apiResponse = apiInstance.ReplaceFundingAccount(channelvar, clientKeyvar, pr
         private ReplaceFundingAccountRequest PopulateBody(FundingAccount FundingAccount)
         {
             var serializedData = conf.ApiClient.Serialize(FundingAccount);
-            ReplaceFundingAccountRequest body = (ReplaceFundingAccountRequest) conf.ApiClient.DeserializeString(serializedData, typeof(ReplaceFundingAccountRequest));
-            
-            return body;
+            return (ReplaceFundingAccountRequest) conf.ApiClient.DeserializeString(serializedData, typeof(ReplaceFundingAccountRequest));
         }
      
        private FundingAccount WrapResponse(FundingAccountResponse FundingAccountResponse)
         {
             var serializedData = conf.ApiClient.Serialize(FundingAccountResponse);
-            FundingAccount wrapper = (FundingAccount) conf.ApiClient.DeserializeString(serializedData, typeof(FundingAccount));
-            
-            return wrapper;
+            return (FundingAccount) conf.ApiClient.DeserializeString(serializedData, typeof(FundingAccount));
         }
     }
 }

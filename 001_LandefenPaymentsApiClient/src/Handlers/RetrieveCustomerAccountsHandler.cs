@@ -80,9 +80,7 @@ var apiResponse = apiInstance.RetrieveCustomerAccounts(channelvar, clientKeyvar,
        private CustomerAccounts WrapResponse(CustomerAccountsResponse CustomerAccountsResponse)
         {
             var serializedData = conf.ApiClient.Serialize(CustomerAccountsResponse);
-            CustomerAccounts wrapper = (CustomerAccounts) conf.ApiClient.DeserializeString(serializedData, typeof(CustomerAccounts));
-            
-            return wrapper;
+            return (CustomerAccounts) conf.ApiClient.DeserializeString(serializedData, typeof(CustomerAccounts));
         }
     }
 }

@@ -92,8 +92,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private CustomerAccounts WrapResponse(CustomerAccountsResponse CustomerAccountsResponse)
         {
             string strCustomerAccountsResponse = conf.ApiClient.Serialize(CustomerAccountsResponse);
-            CustomerAccounts customerAccount = (CustomerAccounts)conf.ApiClient.DeserializeString(strCustomerAccountsResponse, typeof(CustomerAccounts));
-            return customerAccount;
+            return (CustomerAccounts)conf.ApiClient.DeserializeString(strCustomerAccountsResponse, typeof(CustomerAccounts));
         }
     }
 }

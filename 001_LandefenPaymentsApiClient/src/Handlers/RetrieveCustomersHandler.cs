@@ -80,9 +80,7 @@ var apiResponse = apiInstance.RetrieveCustomers(channelvar, clientKeyvar, produc
        private Customers WrapResponse(CustomersResponse CustomersResponse)
         {
             var serializedData = conf.ApiClient.Serialize(CustomersResponse);
-            Customers wrapper = (Customers) conf.ApiClient.DeserializeString(serializedData, typeof(Customers));
-            
-            return wrapper;
+            return (Customers) conf.ApiClient.DeserializeString(serializedData, typeof(Customers));
         }
     }
 }

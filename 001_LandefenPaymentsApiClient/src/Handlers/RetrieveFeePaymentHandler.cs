@@ -85,8 +85,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private FeePayment WrapResponse(PaymentResponse PaymentResponse)
         {
             string strPaymentResponse = conf.ApiClient.Serialize(PaymentResponse);
-            FeePayment fee = (FeePayment)conf.ApiClient.DeserializeString(strPaymentResponse, typeof(FeePayment));
-            return fee;
+            return (FeePayment)conf.ApiClient.DeserializeString(strPaymentResponse, typeof(FeePayment));
         }
     }
 }

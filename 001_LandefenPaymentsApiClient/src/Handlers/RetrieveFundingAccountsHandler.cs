@@ -83,8 +83,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private FundingAccounts WrapResponse(FundingAccountsResponse FundingAccountsResponse) {
             string strFundingAccountsResponse = conf.ApiClient.Serialize(FundingAccountsResponse);            
-            FundingAccounts wrapFundingAccountsResponse = (FundingAccounts) conf.ApiClient.DeserializeString(strFundingAccountsResponse, typeof(FundingAccounts)); 
-            return wrapFundingAccountsResponse;
+            return (FundingAccounts) conf.ApiClient.DeserializeString(strFundingAccountsResponse, typeof(FundingAccounts));
         }    
 
     }

@@ -92,8 +92,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private FundingAccounts WrapResponse(FundingAccountsResponse FundingAccountsResponse)
         {
            var json = conf.ApiClient.Serialize(FundingAccountsResponse); 
-		Wrappers.FundingAccounts FundingAccounts = (Wrappers.FundingAccounts)conf.ApiClient.DeserializeString(json, typeof(Wrappers.FundingAccounts));
-		return FundingAccounts; 
+		return (Wrappers.FundingAccounts)conf.ApiClient.DeserializeString(json, typeof(Wrappers.FundingAccounts));
         }
 
     }

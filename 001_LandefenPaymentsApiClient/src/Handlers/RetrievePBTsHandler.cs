@@ -89,8 +89,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PBTs WrapResponse(PBTEnrollmentsResponse PBTEnrollmentsResponse)
         {
             string strPBTEnrollmentsResponse = conf.ApiClient.Serialize(PBTEnrollmentsResponse);
-            PBTs pbt = (PBTs)conf.ApiClient.DeserializeString(strPBTEnrollmentsResponse, typeof(PBTs));
-            return pbt;
+            return (PBTs)conf.ApiClient.DeserializeString(strPBTEnrollmentsResponse, typeof(PBTs));
         }
     }
 }

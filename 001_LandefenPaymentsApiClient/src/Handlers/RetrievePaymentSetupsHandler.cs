@@ -91,8 +91,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private PaymentSetups WrapResponse(PaymentSetupsResponse PaymentSetupsResponse) {
             string strPaymentSetupsResponse = conf.ApiClient.Serialize(PaymentSetupsResponse);            
-            PaymentSetups wrapPaymentSetupsResponse = (PaymentSetups) conf.ApiClient.DeserializeString(strPaymentSetupsResponse, typeof(PaymentSetups)); 
-            return wrapPaymentSetupsResponse;
+            return (PaymentSetups) conf.ApiClient.DeserializeString(strPaymentSetupsResponse, typeof(PaymentSetups));
         }    
 
     }

@@ -88,8 +88,7 @@ namespace Landefen.PaymentsApi.Client.Handlers {
         /// </summary>
         private Payments WrapResponse(PaymentsResponse PaymentsResponse) {
             string strPaymentsResponse = conf.ApiClient.Serialize(PaymentsResponse);            
-            Payments wrapPaymentsResponse = (Payments) conf.ApiClient.DeserializeString(strPaymentsResponse, typeof(Payments)); 
-            return wrapPaymentsResponse;
+            return (Payments) conf.ApiClient.DeserializeString(strPaymentsResponse, typeof(Payments));
         }    
 
     }

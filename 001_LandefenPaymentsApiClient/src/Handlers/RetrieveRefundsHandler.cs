@@ -78,8 +78,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Refunds WrapResponse(RefundsResponse RefundsResponse)
         {
             string json = conf.ApiClient.Serialize(RefundsResponse);
-            Refunds ret = (Refunds) conf.ApiClient.DeserializeString(json, typeof(Refunds));
-            return ret;
+            return (Refunds) conf.ApiClient.DeserializeString(json, typeof(Refunds));
         }
 
         private Configuration conf = null;

@@ -84,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private SimplePaymentRequest PopulateBody(SimplePayment SimplePayment)
         {
             var json = conf.ApiClient.Serialize(SimplePayment); 
-		Models.SimplePaymentRequest SimplePaymentRequest = (Models.SimplePaymentRequest)conf.ApiClient.DeserializeString(json, typeof(Models.SimplePaymentRequest));
-		return SimplePaymentRequest; 
+		return (Models.SimplePaymentRequest)conf.ApiClient.DeserializeString(json, typeof(Models.SimplePaymentRequest));
 
         }
 
@@ -95,8 +94,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private SimplePayment WrapResponse(SimplePaymentResponse SimplePaymentResponse)
         {
            var json = conf.ApiClient.Serialize(SimplePaymentResponse); 
-		Wrappers.SimplePayment SimplePayment= (Wrappers.SimplePayment)conf.ApiClient.DeserializeString(json, typeof(Wrappers.SimplePayment));
-		return SimplePayment; 
+		return (Wrappers.SimplePayment)conf.ApiClient.DeserializeString(json, typeof(Wrappers.SimplePayment));
         }
 
     }

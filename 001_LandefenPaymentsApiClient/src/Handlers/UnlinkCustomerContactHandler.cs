@@ -65,8 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private UnlinkCustomerContactRequest PopulateBody(CustomerContact CustomerContact)
         {
             string json = conf.ApiClient.Serialize(CustomerContact);
-            UnlinkCustomerContactRequest UnlinkCustomerContactRequest = (UnlinkCustomerContactRequest) conf.ApiClient.DeserializeString(json, typeof(UnlinkCustomerContactRequest));
-            return UnlinkCustomerContactRequest;
+            return (UnlinkCustomerContactRequest) conf.ApiClient.DeserializeString(json, typeof(UnlinkCustomerContactRequest));
         }
 
         private Configuration conf = null;

@@ -80,15 +80,13 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 json_customer.Add("customer_accounts", array);
                 json = conf.ApiClient.Serialize(json_customer);
             }
-            UpdateCustomerRequest UpdateCustomerRequest = (UpdateCustomerRequest) conf.ApiClient.DeserializeString(json, typeof(UpdateCustomerRequest));
-            return UpdateCustomerRequest;
+            return (UpdateCustomerRequest) conf.ApiClient.DeserializeString(json, typeof(UpdateCustomerRequest));
         }
 
         private Customer WrapResponse(CustomerResponse CustomerResponse)
         {
             string json = conf.ApiClient.Serialize(CustomerResponse);
-            Customer ret = (Customer) conf.ApiClient.DeserializeString(json, typeof(Customer));
-            return ret;
+            return (Customer) conf.ApiClient.DeserializeString(json, typeof(Customer));
         }
 
         private Configuration conf = null;

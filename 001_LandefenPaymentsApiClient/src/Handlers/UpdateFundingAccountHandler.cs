@@ -88,8 +88,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private UpdateFundingAccountRequest PopulateBody (FundingAccount FundingAccount)
         {
             string strFundingAccount = conf.ApiClient.Serialize(FundingAccount);
-            UpdateFundingAccountRequest body = (UpdateFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(UpdateFundingAccountRequest));
-            return body;
+            return (UpdateFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(UpdateFundingAccountRequest));
         }
         
         /// <summary>
@@ -98,8 +97,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private FundingAccount WrapResponse(FundingAccountResponse FundingAccountResponse)
         {
             string strFundingAccountResponse = conf.ApiClient.Serialize(FundingAccountResponse);
-            FundingAccount funding = (FundingAccount)conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(FundingAccount));
-            return funding;
+            return (FundingAccount)conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(FundingAccount));
         }
     }
 }

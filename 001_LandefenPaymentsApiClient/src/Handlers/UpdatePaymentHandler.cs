@@ -81,17 +81,13 @@ var apiResponse = apiInstance.UpdatePayment(channelvar, clientKeyvar, productvar
         private UpdatePaymentRequest PopulateBody(Payment Payment)
         {
             var serializedData = conf.ApiClient.Serialize(Payment);
-            UpdatePaymentRequest body = (UpdatePaymentRequest) conf.ApiClient.DeserializeString(serializedData, typeof(UpdatePaymentRequest));
-            
-            return body;
+            return (UpdatePaymentRequest) conf.ApiClient.DeserializeString(serializedData, typeof(UpdatePaymentRequest));
         }
      
        private Payment WrapResponse(PaymentResponse PaymentResponse)
         {
             var serializedData = conf.ApiClient.Serialize(PaymentResponse);
-            Payment wrapper = (Payment) conf.ApiClient.DeserializeString(serializedData, typeof(Payment));
-            
-            return wrapper;
+            return (Payment) conf.ApiClient.DeserializeString(serializedData, typeof(Payment));
         }
     }
 }

@@ -86,8 +86,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private UpdatePaymentSetupRequest PopulateBody(PaymentSetup PaymentSetup)
         {
             var json = conf.ApiClient.Serialize(PaymentSetup); 
-		Models.UpdatePaymentSetupRequest UpdatePaymentSetupRequest = (Models.UpdatePaymentSetupRequest)conf.ApiClient.DeserializeString(json, typeof(Models.UpdatePaymentSetupRequest));
-		return UpdatePaymentSetupRequest; 
+		return (Models.UpdatePaymentSetupRequest)conf.ApiClient.DeserializeString(json, typeof(Models.UpdatePaymentSetupRequest));
 
         }
 
@@ -97,8 +96,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private PaymentSetup WrapResponse(PaymentSetupResponse PaymentSetupResponse)
         {
            var json = conf.ApiClient.Serialize(PaymentSetupResponse); 
-		Wrappers.PaymentSetup PaymentSetup= (Wrappers.PaymentSetup)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PaymentSetup));
-		return PaymentSetup; 
+		return (Wrappers.PaymentSetup)conf.ApiClient.DeserializeString(json, typeof(Wrappers.PaymentSetup));
         }
 
     }

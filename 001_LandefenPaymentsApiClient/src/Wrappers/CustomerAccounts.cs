@@ -190,8 +190,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             try {
                 WithContext(invocation_context, live_mode, api_end_point);
                 RetrieveCustomerAccountsHandler handler = new RetrieveCustomerAccountsHandler();
-                CustomerAccounts response = handler.Process(this);
-                return response;
+                return handler.Process(this);
             }
             catch (ApiException apiException)
             {
@@ -213,8 +212,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             try {
                 WithContext(invocation_context, live_mode, api_end_point);
                 RetrieveCustomerAccountsPageHandler handler = new RetrieveCustomerAccountsPageHandler();
-                CustomerAccounts response = handler.Process(this);
-                return response;
+                return handler.Process(this);
             }
             catch (ApiException apiException)
             {

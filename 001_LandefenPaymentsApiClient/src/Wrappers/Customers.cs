@@ -199,8 +199,7 @@ public class  Customers: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		RetrieveCustomersHandler handler = new RetrieveCustomersHandler();
-           		Customers response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

@@ -382,7 +382,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new AddFundingAccountHandler();
-                return (FundingAccount)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -410,7 +410,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new DeleteFundingAccountHandler();
-                return (FundingAccount)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -432,7 +432,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new GetFundingAccountHandler();
-                return (FundingAccount)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -460,7 +460,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new ReplaceFundingAccountHandler();
-                return (FundingAccount)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -486,7 +486,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new UpdateFundingAccountHandler();
-                return (FundingAccount)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 

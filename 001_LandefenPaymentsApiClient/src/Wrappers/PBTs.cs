@@ -102,8 +102,7 @@ public class  PBTs: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		RetrievePBTsHandler handler = new RetrievePBTsHandler();
-           		PBTs response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

@@ -358,8 +358,7 @@ public partial class  Payment: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		CreatePaymentHandler handler = new CreatePaymentHandler();
-           		Payment response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {
@@ -376,8 +375,7 @@ public partial class  Payment: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		DeletePaymentHandler handler = new DeletePaymentHandler();
-           		Payment response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {
@@ -395,8 +393,7 @@ public partial class  Payment: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		GetPaymentHandler handler = new GetPaymentHandler();
-           		Payment response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {
@@ -413,8 +410,7 @@ public partial class  Payment: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		UpdatePaymentHandler handler = new UpdatePaymentHandler();
-           		Payment response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

@@ -52,8 +52,7 @@ public class PaymentAuthorization : Base
        		   try{
            		WithContext(invocation_context, live_mode, api_end_point);
            		CreatePaymentAuthorizationHandler handler = new CreatePaymentAuthorizationHandler();
-           		PaymentAuthorization response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {
@@ -71,8 +70,7 @@ public class PaymentAuthorization : Base
        		   try{
            		WithContext(invocation_context, live_mode, api_end_point);
            		CancelPaymentAuthorizationHandler handler = new CancelPaymentAuthorizationHandler();
-           		PaymentAuthorization response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

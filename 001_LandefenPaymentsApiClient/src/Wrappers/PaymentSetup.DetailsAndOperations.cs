@@ -392,9 +392,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new CreateRecurringPaymentSetupHandler();
-                // The handler's result is cast to PaymentSetup; a handler returning another type
-                // ends up in the general catch below.
-                return (PaymentSetup) handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -423,7 +421,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new DeletePaymentSetupHandler();
-                return (PaymentSetup)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -445,7 +443,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new GetPaymentSetupHandler();
-                return (PaymentSetup)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 
@@ -471,7 +469,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 WithContext(invocation_context, live_mode, api_end_point);
 
                 var handler = new UpdatePaymentSetupHandler();
-                return (PaymentSetup)handler.Process(this);
+                return handler.Process(this);
 
             } catch (ApiException httpException) {
 

@@ -264,8 +264,7 @@ public class  Refund: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		CreateRefundHandler handler = new CreateRefundHandler();
-           		Refund response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {
@@ -282,8 +281,7 @@ public class  Refund: Base
        		   try{ 	
            		WithContext(invocation_context, live_mode, api_end_point);
            		GetRefundHandler handler = new GetRefundHandler();
-           		Refund response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

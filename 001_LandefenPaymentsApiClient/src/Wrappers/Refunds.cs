@@ -135,8 +135,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             {
                 WithContext(invocation_context, live_mode, api_end_point);
                 RetrieveRefundsHandler handler = new RetrieveRefundsHandler();
-                Refunds response = handler.Process(this);
-                return response;
+                return handler.Process(this);
             }
             catch (ApiException e)
             {

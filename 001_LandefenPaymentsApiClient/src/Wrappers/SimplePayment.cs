@@ -100,8 +100,7 @@ public class SimplePayment : Base
        		   try{
            		WithContext(invocation_context, live_mode, api_end_point);
            		SimplePaymentHandler handler = new SimplePaymentHandler();
-           		SimplePayment response = handler.Process(this);
-           		return response;
+           		return handler.Process(this);
        		} catch (ApiException e){
            		throw LandefenApiException.ConstructFromHttpResponse(e);
        		} catch (Exception e) {

@@ -67,8 +67,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private CreatePaymentSetupRequest PopulateBody(Wrappers.PaymentSetup PaymentSetup)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(PaymentSetup);
-			CreatePaymentSetupRequest CreatePaymentSetupRequestObj = (CreatePaymentSetupRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(CreatePaymentSetupRequest));
-			return CreatePaymentSetupRequestObj;
+			return (CreatePaymentSetupRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(CreatePaymentSetupRequest));
 		}
         
         
@@ -79,8 +78,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.PaymentSetup WrapResponse(PaymentSetupResponse PaymentSetupResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(PaymentSetupResponse);
-			Wrappers.PaymentSetup paymentSetupObj = (Wrappers.PaymentSetup) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.PaymentSetup));
-			return paymentSetupObj;
+			return (Wrappers.PaymentSetup) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.PaymentSetup));
 		}
 		
     }

@@ -67,8 +67,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private CreateRefundRequest PopulateBody(Wrappers.Refund Refund)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(Refund);
-			CreateRefundRequest CreateRefundRequestObj = (CreateRefundRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(CreateRefundRequest));
-			return CreateRefundRequestObj;
+			return (CreateRefundRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(CreateRefundRequest));
 		}
         
         
@@ -78,8 +77,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.Refund WrapResponse(RefundResponse RefundResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(RefundResponse);
-			Wrappers.Refund refundObj = (Wrappers.Refund) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.Refund));
-			return refundObj;
+			return (Wrappers.Refund) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.Refund));
 		}
 		
     }

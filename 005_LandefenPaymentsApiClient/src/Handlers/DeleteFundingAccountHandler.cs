@@ -68,8 +68,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private DeleteFundingAccountRequest PopulateBody(Wrappers.FundingAccount FundingAccount)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(FundingAccount);
-			DeleteFundingAccountRequest DeleteFundingAccountRequestObj = (DeleteFundingAccountRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeleteFundingAccountRequest));
-			return DeleteFundingAccountRequestObj;
+			return (DeleteFundingAccountRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeleteFundingAccountRequest));
 		}
         
         
@@ -80,8 +79,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.FundingAccount WrapResponse(DeleteResponse DeleteResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(DeleteResponse);
-			Wrappers.FundingAccount fundingAccountObj = (Wrappers.FundingAccount) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.FundingAccount));
-			return fundingAccountObj;
+			return (Wrappers.FundingAccount) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.FundingAccount));
 		}
 		
     }

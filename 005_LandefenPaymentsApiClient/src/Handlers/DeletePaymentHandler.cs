@@ -64,8 +64,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private DeletePaymentRequest PopulateBody(Wrappers.Payment Payment)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(Payment);
-			DeletePaymentRequest DeletePaymentRequestObj = (DeletePaymentRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeletePaymentRequest));
-			return DeletePaymentRequestObj;
+			return (DeletePaymentRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeletePaymentRequest));
 		}
         
         
@@ -75,8 +74,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.Payment WrapResponse(DeleteResponse DeleteResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(DeleteResponse);
-			Wrappers.Payment paymentObj = (Wrappers.Payment) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.Payment));
-			return paymentObj;
+			return (Wrappers.Payment) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.Payment));
 		}
 		
     }

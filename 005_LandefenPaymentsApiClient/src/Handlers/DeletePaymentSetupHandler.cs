@@ -65,8 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private DeletePaymentSetupRequest PopulateBody(Wrappers.PaymentSetup PaymentSetup)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(PaymentSetup);
-			DeletePaymentSetupRequest DeletePaymentSetupRequestObj = (DeletePaymentSetupRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeletePaymentSetupRequest));
-			return DeletePaymentSetupRequestObj;
+			return (DeletePaymentSetupRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeletePaymentSetupRequest));
 		}
         
         
@@ -77,8 +76,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.PaymentSetup WrapResponse(DeleteResponse DeleteResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(DeleteResponse);
-			Wrappers.PaymentSetup paymentSetupObj = (Wrappers.PaymentSetup) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.PaymentSetup));
-			return paymentSetupObj;
+			return (Wrappers.PaymentSetup) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.PaymentSetup));
 		}
 		
     }

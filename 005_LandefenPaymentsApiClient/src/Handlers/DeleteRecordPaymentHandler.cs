@@ -63,8 +63,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private DeleteRecordedPaymentRequest PopulateBody(Wrappers.RecordedPayment RecordedPayment)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(RecordedPayment);
-			DeleteRecordedPaymentRequest DeleteRecordedPaymentRequestObj = (DeleteRecordedPaymentRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeleteRecordedPaymentRequest));
-			return DeleteRecordedPaymentRequestObj;
+			return (DeleteRecordedPaymentRequest) conf.ApiClient.DeserializeString(tempSerialize, typeof(DeleteRecordedPaymentRequest));
 		}
 		
     }

@@ -77,8 +77,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.FeeCalculator WrapResponse(FeeEvaluateResponseVO FeeEvaluateResponseVO)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(FeeEvaluateResponseVO);
-			Wrappers.FeeCalculator feeCalculatorObj = (Wrappers.FeeCalculator) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.FeeCalculator));
-			return feeCalculatorObj;
+			return (Wrappers.FeeCalculator) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.FeeCalculator));
 		}
 		
     }

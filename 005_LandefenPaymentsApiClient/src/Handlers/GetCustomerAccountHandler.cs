@@ -64,8 +64,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 		private Wrappers.CustomerAccount WrapResponse(CustomerAccountResponse CustomerAccountResponse)
 		{
 			string tempSerialize = conf.ApiClient.Serialize(CustomerAccountResponse);
-			Wrappers.CustomerAccount customerAccountObj = (Wrappers.CustomerAccount) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.CustomerAccount));
-			return customerAccountObj;
+			return (Wrappers.CustomerAccount) conf.ApiClient.DeserializeString(tempSerialize, typeof(Wrappers.CustomerAccount));
 		}
 		
     }

@@ -73,8 +73,7 @@ var TraceId = customer.GetInvocationContext().GetTraceId();
 		private Customer WrapResponse(CustomerResponse CustomerResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(CustomerResponse);
-    		Customer customer = (Customer)conf.ApiClient.DeserializeString(jsonString, typeof(Customer));
-			return customer;
+    		return (Customer)conf.ApiClient.DeserializeString(jsonString, typeof(Customer));
 		}					
 	}
 }

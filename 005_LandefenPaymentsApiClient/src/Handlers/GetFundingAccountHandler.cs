@@ -74,8 +74,7 @@ var TraceId = fundingAccount.GetInvocationContext().GetTraceId();
 		private FundingAccount WrapResponse(FundingAccountResponse FundingAccountResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(FundingAccountResponse);
-    		FundingAccount fundingAccount = (FundingAccount)conf.ApiClient.DeserializeString(jsonString, typeof(FundingAccount));
-			return fundingAccount;
+    		return (FundingAccount)conf.ApiClient.DeserializeString(jsonString, typeof(FundingAccount));
 		}					
 	}
 }

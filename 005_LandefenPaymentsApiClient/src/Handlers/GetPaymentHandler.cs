@@ -72,8 +72,7 @@ var TraceId = payment.GetInvocationContext().GetTraceId();
 		private Payment WrapResponse(PaymentResponse PaymentResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(PaymentResponse);
-    		Payment payment = (Payment)conf.ApiClient.DeserializeString(jsonString, typeof(Payment));
-			return payment;
+    		return (Payment)conf.ApiClient.DeserializeString(jsonString, typeof(Payment));
 		}					
 	}
 }

@@ -74,8 +74,7 @@ var TraceId = paymentSetup.GetInvocationContext().GetTraceId();
 		private PaymentSetup WrapResponse(PaymentSetupResponse PaymentSetupResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(PaymentSetupResponse);
-    		PaymentSetup paymentSetup = (PaymentSetup)conf.ApiClient.DeserializeString(jsonString, typeof(PaymentSetup));
-			return paymentSetup;
+    		return (PaymentSetup)conf.ApiClient.DeserializeString(jsonString, typeof(PaymentSetup));
 		}					
 	}
 }

@@ -73,8 +73,7 @@ var TraceId = refund.GetInvocationContext().GetTraceId();
 		private Refund WrapResponse(RefundResponse RefundResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(RefundResponse);
-    		Refund refund = (Refund)conf.ApiClient.DeserializeString(jsonString, typeof(Refund));
-			return refund;
+    		return (Refund)conf.ApiClient.DeserializeString(jsonString, typeof(Refund));
 		}					
 	}
 }

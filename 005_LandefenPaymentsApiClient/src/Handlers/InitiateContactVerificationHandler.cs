@@ -72,8 +72,7 @@ var TraceId = customerContact.GetInvocationContext().GetTraceId();
 		private InitiateContactVerificationRequest PopulateBody(CustomerContact CustomerContact)
 		{
 			var jsonString = conf.ApiClient.Serialize(CustomerContact);
-    		InitiateContactVerificationRequest InitiateContactVerificationRequest = (InitiateContactVerificationRequest)conf.ApiClient.DeserializeString(jsonString, typeof(InitiateContactVerificationRequest));
-			return InitiateContactVerificationRequest;
+    		return (InitiateContactVerificationRequest)conf.ApiClient.DeserializeString(jsonString, typeof(InitiateContactVerificationRequest));
 		}					
 	}
 }

@@ -74,8 +74,7 @@ var TraceId = customerContact.GetInvocationContext().GetTraceId();
 		private LinkCustomerContactRequest PopulateBody(CustomerContact CustomerContact)
 		{
 			var jsonString = conf.ApiClient.Serialize(CustomerContact);
-    		LinkCustomerContactRequest LinkCustomerContactRequest = (LinkCustomerContactRequest)conf.ApiClient.DeserializeString(jsonString, typeof(LinkCustomerContactRequest));
-			return LinkCustomerContactRequest;
+    		return (LinkCustomerContactRequest)conf.ApiClient.DeserializeString(jsonString, typeof(LinkCustomerContactRequest));
 		}
 		
 		/// <summary>
@@ -84,8 +83,7 @@ var TraceId = customerContact.GetInvocationContext().GetTraceId();
 		private CustomerContact WrapResponse(CustomerContactResponse CustomerContactResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(CustomerContactResponse);
-    		CustomerContact customerContact = (CustomerContact)conf.ApiClient.DeserializeString(jsonString, typeof(CustomerContact));
-			return customerContact;
+    		return (CustomerContact)conf.ApiClient.DeserializeString(jsonString, typeof(CustomerContact));
 		}					
 	}
 }

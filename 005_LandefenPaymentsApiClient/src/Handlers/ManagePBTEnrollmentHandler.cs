@@ -74,8 +74,7 @@ var TraceId = pBT.GetInvocationContext().GetTraceId();
 		private ManagePBTRequest PopulateBody(PBT PBT)
 		{
 			var jsonString = conf.ApiClient.Serialize(PBT);
-    		ManagePBTRequest ManagePBTRequest = (ManagePBTRequest)conf.ApiClient.DeserializeString(jsonString, typeof(ManagePBTRequest));
-			return ManagePBTRequest;
+    		return (ManagePBTRequest)conf.ApiClient.DeserializeString(jsonString, typeof(ManagePBTRequest));
 		}
 		
 		/// <summary>
@@ -84,8 +83,7 @@ var TraceId = pBT.GetInvocationContext().GetTraceId();
 		private PBT WrapResponse(PBTEnrollmentResponse PBTEnrollmentResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(PBTEnrollmentResponse);
-    		PBT pBT = (PBT)conf.ApiClient.DeserializeString(jsonString, typeof(PBT));
-			return pBT;
+    		return (PBT)conf.ApiClient.DeserializeString(jsonString, typeof(PBT));
 		}					
 	}
 }

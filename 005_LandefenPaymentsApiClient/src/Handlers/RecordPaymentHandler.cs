@@ -75,8 +75,7 @@ var TraceId = recordedPayment.GetInvocationContext().GetTraceId();
 		private RecordPaymentRequest PopulateBody(RecordedPayment RecordedPayment)
 		{
 			var jsonString = conf.ApiClient.Serialize(RecordedPayment);
-    		RecordPaymentRequest RecordPaymentRequest = (RecordPaymentRequest)conf.ApiClient.DeserializeString(jsonString, typeof(RecordPaymentRequest));
-			return RecordPaymentRequest;
+    		return (RecordPaymentRequest)conf.ApiClient.DeserializeString(jsonString, typeof(RecordPaymentRequest));
 		}
 		
 		/// <summary>
@@ -85,8 +84,7 @@ var TraceId = recordedPayment.GetInvocationContext().GetTraceId();
 		private RecordedPayment WrapResponse(RecordedPaymentResponse RecordedPaymentResponse)
 		{
 			var jsonString = conf.ApiClient.Serialize(RecordedPaymentResponse);
-    		RecordedPayment recordedPayment = (RecordedPayment)conf.ApiClient.DeserializeString(jsonString, typeof(RecordedPayment));
-			return recordedPayment;
+    		return (RecordedPayment)conf.ApiClient.DeserializeString(jsonString, typeof(RecordedPayment));
 		}					
 	}
 }

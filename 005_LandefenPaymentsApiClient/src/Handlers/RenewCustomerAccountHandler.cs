@@ -84,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Models.RenewCustomerAccountRequest PopulateBody(Wrappers.CustomerAccount CustomerAccount)
         {
             string strCustomerAccount = conf.ApiClient.Serialize(CustomerAccount);
-            Models.RenewCustomerAccountRequest body = (Models.RenewCustomerAccountRequest)conf.ApiClient.DeserializeString(strCustomerAccount, typeof(Models.RenewCustomerAccountRequest));
-            return body;
+            return (Models.RenewCustomerAccountRequest)conf.ApiClient.DeserializeString(strCustomerAccount, typeof(Models.RenewCustomerAccountRequest));
         }       
         /// <summary>
         /// Uses the same JSON round trip in reverse, turning the response model into the wrapper
@@ -94,8 +93,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.CustomerAccount WrapResponse(Models.CustomerAccountResponse CustomerAccountResponse)
         {
             string strCustomerAccountResponse = conf.ApiClient.Serialize(CustomerAccountResponse);
-            Wrappers.CustomerAccount customerAccountResp = (Wrappers.CustomerAccount)conf.ApiClient.DeserializeString(strCustomerAccountResponse, typeof(Wrappers.CustomerAccount));
-            return customerAccountResp;
+            return (Wrappers.CustomerAccount)conf.ApiClient.DeserializeString(strCustomerAccountResponse, typeof(Wrappers.CustomerAccount));
         }        
         private Configuration conf = null;
     }

@@ -81,8 +81,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Models.ReplaceFundingAccountRequest PopulateBody(Wrappers.FundingAccount FundingAccount)
         {
             string strFundingAccount = conf.ApiClient.Serialize(FundingAccount);
-            Models.ReplaceFundingAccountRequest body = (Models.ReplaceFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(Models.ReplaceFundingAccountRequest));
-            return body;
+            return (Models.ReplaceFundingAccountRequest)conf.ApiClient.DeserializeString(strFundingAccount, typeof(Models.ReplaceFundingAccountRequest));
         }       
         /// <summary>
         /// Uses the same JSON round trip in reverse, turning the response model into the wrapper
@@ -91,8 +90,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.FundingAccount WrapResponse(Models.FundingAccountResponse FundingAccountResponse)
         {
             string strFundingAccountResponse = conf.ApiClient.Serialize(FundingAccountResponse);
-            Wrappers.FundingAccount fundingAccountResp = (Wrappers.FundingAccount)conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(Wrappers.FundingAccount));
-            return fundingAccountResp;
+            return (Wrappers.FundingAccount)conf.ApiClient.DeserializeString(strFundingAccountResponse, typeof(Wrappers.FundingAccount));
         }        
         private Configuration conf = null;
     }

@@ -78,8 +78,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.CustomerAccounts WrapResponse(Models.CustomerAccountsResponse CustomerAccountsResponse)
         {
             string strCustomerAccountsResponse = conf.ApiClient.Serialize(CustomerAccountsResponse);
-            Wrappers.CustomerAccounts customerAccountsResp = (Wrappers.CustomerAccounts)conf.ApiClient.DeserializeString(strCustomerAccountsResponse, typeof(Wrappers.CustomerAccounts));
-            return customerAccountsResp;
+            return (Wrappers.CustomerAccounts)conf.ApiClient.DeserializeString(strCustomerAccountsResponse, typeof(Wrappers.CustomerAccounts));
         }        
         private Configuration conf = null;
     }

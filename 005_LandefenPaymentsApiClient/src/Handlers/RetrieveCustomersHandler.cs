@@ -79,8 +79,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.Customers WrapResponse(Models.CustomersResponse CustomersResponse)
         {
             string strCustomersResponse = conf.ApiClient.Serialize(CustomersResponse);
-            Wrappers.Customers customersResp = (Wrappers.Customers)conf.ApiClient.DeserializeString(strCustomersResponse, typeof(Wrappers.Customers));
-            return customersResp;
+            return (Wrappers.Customers)conf.ApiClient.DeserializeString(strCustomersResponse, typeof(Wrappers.Customers));
         }        
         private Configuration conf = null;
     }

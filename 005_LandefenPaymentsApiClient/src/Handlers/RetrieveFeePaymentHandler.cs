@@ -74,8 +74,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.FeePayment WrapResponse(Models.PaymentResponse PaymentResponse)
         {
             string strPaymentResponse = conf.ApiClient.Serialize(PaymentResponse);
-            Wrappers.FeePayment feePaymentResp = (Wrappers.FeePayment)conf.ApiClient.DeserializeString(strPaymentResponse, typeof(Wrappers.FeePayment));
-            return feePaymentResp;
+            return (Wrappers.FeePayment)conf.ApiClient.DeserializeString(strPaymentResponse, typeof(Wrappers.FeePayment));
         }        
         private Configuration conf = null;
     }

@@ -84,8 +84,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
         private Wrappers.FundingAccounts WrapResponse(Models.FundingAccountsResponse FundingAccountsResponse)
         {
             string strFundingAccountsResponse = conf.ApiClient.Serialize(FundingAccountsResponse);
-            Wrappers.FundingAccounts fundingAccountsResp = (Wrappers.FundingAccounts)conf.ApiClient.DeserializeString(strFundingAccountsResponse, typeof(Wrappers.FundingAccounts));
-            return fundingAccountsResp;
+            return (Wrappers.FundingAccounts)conf.ApiClient.DeserializeString(strFundingAccountsResponse, typeof(Wrappers.FundingAccounts));
         }        
         private Configuration conf = null;
     }
