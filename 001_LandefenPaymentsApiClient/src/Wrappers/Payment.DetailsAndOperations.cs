@@ -290,7 +290,7 @@ public partial class  Payment: Base
          {    
               this.ID_CUSTOMER = iDCUSTOMER;
     	      var jsonObject=new JObject();
-              string strId = null;
+              string json = null;
               // A fresh Configuration is created per call only to reach its ApiClient serializer,
               // so the JSON shape matches what requests use.
               Landefen.PaymentsApi.Client.Client.Configuration configObject = new Landefen.PaymentsApi.Client.Client.Configuration();
@@ -299,8 +299,8 @@ public partial class  Payment: Base
               // remaining customer data survives. Example: a customer with Id "a" and a name
               // becomes Id "b" with the same name.
               if(Customer != default(Customer)) {
-                strId = configObject.ApiClient.Serialize(Customer);
-                jsonObject = JObject.Parse(strId);
+                json = configObject.ApiClient.Serialize(Customer);
+                jsonObject = JObject.Parse(json);
                 jsonObject.Property("id").Remove();
                 jsonObject.Add("Id", this.ID_CUSTOMER);
               } else {
@@ -308,8 +308,8 @@ public partial class  Payment: Base
               }
                // Going through JSON and back turns the JObject into a typed Customer with the same
                // serializer settings the client uses.
-               strId = configObject.ApiClient.Serialize(jsonObject);
-               this.Customer = (Customer)configObject.ApiClient.DeserializeString(strId, typeof(Customer));
+               json = configObject.ApiClient.Serialize(jsonObject);
+               this.Customer = (Customer)configObject.ApiClient.DeserializeString(json, typeof(Customer));
               return this;
          }
         
