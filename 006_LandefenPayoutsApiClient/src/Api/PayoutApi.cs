@@ -232,9 +232,9 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            // privateKey starts as null so that a missing "secret" entry leaves it defined when
+            // secret starts as null so that a missing "secret" entry leaves it defined when
             // the signer is called.
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -270,9 +270,9 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                // A failed lookup of "secret" is swallowed and privateKey stays null. The call
+                // A failed lookup of "secret" is swallowed and secret stays null. The call
                 // then goes on and signs with a null secret rather than stopping here.
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -288,7 +288,7 @@ namespace Landefen.PayoutsApi.Client.Api
             // the method given here must match the verb used below. The body, query, path and form
             // parameters are read at this point, so nothing that feeds the signature may change
             // after this line.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Post<PayoutResponse>("/payees/{ID_PAYEE}/payouts", localVarRequestOptions, this.Configuration);
@@ -386,7 +386,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -424,7 +424,7 @@ namespace Landefen.PayoutsApi.Client.Api
             }
             try {
                 // A missing secret is ignored here just as in CreatePayout.
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -434,7 +434,7 @@ namespace Landefen.PayoutsApi.Client.Api
             headers = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o => o.Key, o => o.Value[0]);
             // The signer is given the full "/payouts/v1/bank/payouts" path with POST. Both must
             // stay aligned with the Post call below.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/bank/payouts", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/bank/payouts", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Post<SimplePayoutResponse>("/bank/payouts", localVarRequestOptions, this.Configuration);
@@ -541,7 +541,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -575,7 +575,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -583,7 +583,7 @@ namespace Landefen.PayoutsApi.Client.Api
             headers = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o => o.Key, o => o.Value[0]);
             // The method passed to the signer must match the verb of the call below. Here both are
             // POST, so changing one alone would invalidate the signature.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Post<Object>("/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", localVarRequestOptions, this.Configuration);
@@ -687,7 +687,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -721,7 +721,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -730,7 +730,7 @@ namespace Landefen.PayoutsApi.Client.Api
             // The method passed to the signer is GET to match the Get call below. The path
             // template is the same one used by Delete and Update, so only the method tells these
             // signatures apart.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Get<PayoutResponse>("/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", localVarRequestOptions, this.Configuration);
@@ -883,7 +883,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -917,7 +917,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -928,7 +928,7 @@ namespace Landefen.PayoutsApi.Client.Api
             // The signed path "/payouts/v1/payouts/lists" with POST must match the Post call
             // below. The same path is signed with GET by RetrievePayoutsPage, so the method keeps
             // the two signatures distinct.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payouts/lists", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payouts/lists", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Post<RetrievePayoutsResponse>("/payouts/lists", localVarRequestOptions, this.Configuration);
@@ -1050,7 +1050,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -1084,7 +1084,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
@@ -1092,7 +1092,7 @@ namespace Landefen.PayoutsApi.Client.Api
             headers = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o => o.Key, o => o.Value[0]);
             // The signed path is the same as in RetrievePayouts but with GET, matching the Get
             // call below.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payouts/lists", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payouts/lists", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Get<RetrievePayoutsResponse>("/payouts/lists", localVarRequestOptions, this.Configuration);
@@ -1203,7 +1203,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
 
-            String privateKey = null;
+            String secret = null;
             String apiKey;
             String authScheme;
             Dictionary<string, string> headers;
@@ -1237,14 +1237,14 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                privateKey = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch(Exception) {
 
             }
             headers = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o => o.Key, o => o.Value[0]);
             // PUT is passed to the signer to match the Put call below. Both must change together.
-            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.PUT, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, privateKey, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", Landefen.PayoutsApi.Client.Client.CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", RestSharp.Method.PUT, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, headers, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey, authScheme, secret, "secret"));
 
             // make the HTTP request
             var localVarResponse = this.Client.Put<PayoutResponse>("/payees/{ID_PAYEE}/payouts/{ID_PAYOUT}", localVarRequestOptions, this.Configuration);

@@ -232,7 +232,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             // Every exception thrown here, including the "Invalid api_key" one just below, is
@@ -266,10 +266,10 @@ namespace Landefen.PayoutsApi.Client.Api
                 log.Error("Missing required field: auth_scheme");
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
-            // The secret is optional at this point. If it is absent, passphrase stays null and is
+            // The secret is optional at this point. If it is absent, secret stays null and is
             // passed on as null to the authorization builder.
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -281,7 +281,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
@@ -388,7 +388,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             try {
@@ -416,7 +416,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -424,7 +424,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
@@ -528,7 +528,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             try {
@@ -556,7 +556,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -566,7 +566,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
@@ -694,7 +694,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             try {
@@ -722,7 +722,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -730,7 +730,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payoutsetups/lists", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payoutsetups/lists", RestSharp.Method.POST, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
@@ -841,7 +841,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             try {
@@ -869,7 +869,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -877,7 +877,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payoutsetups/lists", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payoutsetups/lists", RestSharp.Method.GET, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
@@ -982,7 +982,7 @@ namespace Landefen.PayoutsApi.Client.Api
             validHeaders.Add("requestor");
             validHeaders.Add("requestor_type");
             // authentication (OPAY_HMAC) required
-            string passphrase = null;
+            string secret = null;
             string apiKey = null;
             string authScheme = null;
             try {
@@ -1010,7 +1010,7 @@ namespace Landefen.PayoutsApi.Client.Api
                 throw new Landefen.PayoutsApi.Client.Client.ApiException(0, "Missing required field: auth_scheme");
             }
             try {
-                passphrase = this.Configuration.ApiKey["secret"];
+                secret = this.Configuration.ApiKey["secret"];
             }
             catch (Exception ex)
             {
@@ -1018,7 +1018,7 @@ namespace Landefen.PayoutsApi.Client.Api
             var validHeaderParameters = localVarRequestOptions.HeaderParameters.Where(o => validHeaders.Contains(o.Key)).ToDictionary(o=>o.Key,o=>o.Value.First());
 
             // create authorization
-            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.PUT, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, passphrase, "secret"));
+            localVarRequestOptions.HeaderParameters.Add("Authorization", CommonUtil.GetCKMSAuthorizationValue(this.Configuration.BasePath, "/payouts/v1/payees/{ID_PAYEE}/payoutsetups/{ID_PAYOUT_SETUP}", RestSharp.Method.PUT, localVarRequestOptions.QueryParameters, localVarRequestOptions.PathParameters, validHeaderParameters, localVarRequestOptions.FormParameters, localVarRequestOptions.Data, apiKey,authScheme, secret, "secret"));
 
 
             // make the HTTP request
