@@ -229,11 +229,11 @@ namespace Landefen.PayoutsApi.Client.Api
                 apiKey = this.Configuration.ApiKey["api_key"];
                 if(string.IsNullOrEmpty(apiKey)) {
                     log.Error("Invalid api_key received");
-                    throw new ApiException((int)0, "Invalid api_key received");
+                    throw new ApiException(0, "Invalid api_key received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: api_key");
-                throw new ApiException((int)0, "Missing required field: api_key");
+                throw new ApiException(0, "Missing required field: api_key");
             }
             try{
                 // auth_scheme is read only after api_key has passed, so a missing api_key is
@@ -243,11 +243,11 @@ namespace Landefen.PayoutsApi.Client.Api
                 // case-sensitive.
                 if(string.IsNullOrEmpty(authScheme) || !validAuthSchemes.Contains(authScheme)) {
                     log.Error("Invalid auth_scheme received");
-                    throw new ApiException((int)0, "Invalid auth_scheme received");
+                    throw new ApiException(0, "Invalid auth_scheme received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: auth_scheme");
-                throw new ApiException((int)0, "Missing required field: auth_scheme");
+                throw new ApiException(0, "Missing required field: auth_scheme");
             }
             try{
                 // The secret is optional. If it is missing, null is passed to the signer instead
@@ -388,21 +388,21 @@ namespace Landefen.PayoutsApi.Client.Api
                 apiKey = this.Configuration.ApiKey["api_key"];
                 if(string.IsNullOrEmpty(apiKey)) {
                     log.Error("Invalid api_key received");
-                    throw new ApiException((int)0, "Invalid api_key received");
+                    throw new ApiException(0, "Invalid api_key received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: api_key");
-                throw new ApiException((int)0, "Missing required field: api_key");
+                throw new ApiException(0, "Missing required field: api_key");
             }
             try{
                 authScheme = this.Configuration.ApiKey["auth_scheme"];
                 if(string.IsNullOrEmpty(authScheme) || !validAuthSchemes.Contains(authScheme)) {
                     log.Error("Invalid auth_scheme received");
-                    throw new ApiException((int)0, "Invalid auth_scheme received");
+                    throw new ApiException(0, "Invalid auth_scheme received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: auth_scheme");
-                throw new ApiException((int)0, "Missing required field: auth_scheme");
+                throw new ApiException(0, "Missing required field: auth_scheme");
             }
             try{
                 // The secret is optional. If it is missing, null is passed to the signer instead
@@ -542,21 +542,21 @@ namespace Landefen.PayoutsApi.Client.Api
                 apiKey = this.Configuration.ApiKey["api_key"];
                 if(string.IsNullOrEmpty(apiKey)) {
                     log.Error("Invalid api_key received");
-                    throw new ApiException((int)0, "Invalid api_key received");
+                    throw new ApiException(0, "Invalid api_key received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: api_key");
-                throw new ApiException((int)0, "Missing required field: api_key");
+                throw new ApiException(0, "Missing required field: api_key");
             }
             try{
                 authScheme = this.Configuration.ApiKey["auth_scheme"];
                 if(string.IsNullOrEmpty(authScheme) || !validAuthSchemes.Contains(authScheme)) {
                     log.Error("Invalid auth_scheme received");
-                    throw new ApiException((int)0, "Invalid auth_scheme received");
+                    throw new ApiException(0, "Invalid auth_scheme received");
                 }
             }catch (System.Exception){
                 log.Error("Missing required field: auth_scheme");
-                throw new ApiException((int)0, "Missing required field: auth_scheme");
+                throw new ApiException(0, "Missing required field: auth_scheme");
             }
             try{
                 // The secret is optional. If it is missing, null is passed to the signer instead

@@ -20,9 +20,6 @@ namespace Landefen.PayoutsApi.Client.Services
         protected Client.Client.Configuration populateConfiguration(LandefenApiConfiguration apiConf)
         {
 
-            string secret = null;
-            string apiKey = null;
-            string authSchema = null;
             string basePath = null;
 
             // Default of 60 000 ms (60 seconds) when no timeout is configured.
