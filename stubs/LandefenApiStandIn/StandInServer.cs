@@ -1,6 +1,6 @@
 // Stand-in for the remote Landefen payments and payouts REST APIs, which cannot be reached here.
 // A small in-memory ASP.NET Core server that answers the routes the two client libraries call
-// (payments under /payments/v1, payouts under /payouts/v1), so every job runs against it.
+// (payments under /payments/v1, payouts under /payouts/v1), so the tests and the example run against it.
 using System;
 using System.IO;
 using System.Linq;
