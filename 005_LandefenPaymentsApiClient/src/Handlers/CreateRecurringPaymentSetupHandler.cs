@@ -28,7 +28,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 				ClientApiKey = paymentSetup.GetInvocationContext().GetApiKey(),
 				Algorithm = paymentSetup.GetInvocationContext().GetAuthScheme()
 			};
-			PaymentSetupApi createRecurringPaymentSetup = new PaymentSetupApi(conf);
+			PaymentSetupApi paymentSetupApi = new PaymentSetupApi(conf);
             log.Info("IdempotentRequestKey ==>> " + paymentSetup.GetInvocationContext().GetIdempotentRequestKey());
 			//using parameters
 			string Channel = paymentSetup.GetInvocationContext().GetChannel();
@@ -53,7 +53,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 			string TraceId = paymentSetup.GetInvocationContext().GetTraceId();
 			// The argument order has to match the API method's signature exactly, because nearly
 			// every parameter is a string and a swap still compiles.
-			ApiResponse<PaymentSetupResponse> apiResponse = createRecurringPaymentSetup.CreateRecurringPaymentSetup(Channel,ClientKey,Product,Timestamp,PoxIdempotentRequestKey,RequestorType,Requestor,Authorization,ContentType,IdCustomer,CreatePaymentSetupRequestObj,XOPAYHeaders,TraceId);
+			ApiResponse<PaymentSetupResponse> apiResponse = paymentSetupApi.CreateRecurringPaymentSetup(Channel,ClientKey,Product,Timestamp,PoxIdempotentRequestKey,RequestorType,Requestor,Authorization,ContentType,IdCustomer,CreatePaymentSetupRequestObj,XOPAYHeaders,TraceId);
 			paymentSetupRes = WrapResponse(apiResponse.Data);
 			// An empty response body still gives a wrapper, so the headers and status code can
 			// always be attached.

@@ -26,7 +26,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 				ClientApiKey = refund.GetInvocationContext().GetApiKey(),
 				Algorithm = refund.GetInvocationContext().GetAuthScheme()
 			};
-			RefundApi createRefund = new RefundApi(conf);
+			RefundApi refundApi = new RefundApi(conf);
             log.Info("IdempotentRequestKey ==>> " + refund.GetInvocationContext().GetIdempotentRequestKey());
 			//using parameters
 			string Channel = refund.GetInvocationContext().GetChannel();
@@ -53,7 +53,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 			// The payment id goes before the customer id here; the delete handlers put the id and
 			// the customer id after Authorization instead, so the order is not the same across
 			// APIs.
-			ApiResponse<RefundResponse> apiResponse = createRefund.CreateRefund(Channel,ClientKey,Product,Timestamp,PoxIdempotentRequestKey,RequestorType,Requestor,Authorization,ContentType,IdPayment,IdCustomer,CreateRefundRequestObj,XOPAYHeaders,TraceId);
+			ApiResponse<RefundResponse> apiResponse = refundApi.CreateRefund(Channel,ClientKey,Product,Timestamp,PoxIdempotentRequestKey,RequestorType,Requestor,Authorization,ContentType,IdPayment,IdCustomer,CreateRefundRequestObj,XOPAYHeaders,TraceId);
 			refundRes = WrapResponse(apiResponse.Data);
 			// A wrapper is always returned, even with an empty body, so the caller can read the
 			// status code.

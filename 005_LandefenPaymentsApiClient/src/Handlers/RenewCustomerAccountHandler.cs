@@ -39,7 +39,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = customerAccount.GetInvocationContext().GetApiKey(),
                 Algorithm = customerAccount.GetInvocationContext().GetAuthScheme()
             };
-            CustomerAccountApi renewCustomerAccount = new CustomerAccountApi(conf);
+            CustomerAccountApi customerAccountApi = new CustomerAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + customerAccount.GetInvocationContext().GetIdempotentRequestKey());
             var channel = customerAccount.GetInvocationContext().GetChannel();
             var clientKey = customerAccount.GetInvocationContext().GetClientKey();
@@ -65,7 +65,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             var traceId = customerAccount.GetInvocationContext().GetTraceId();            
             // Arguments are positional and must follow the parameter order of RenewCustomerAccount
             // exactly. Swapping two string arguments still compiles but sends wrong values.
-            ApiResponse<CustomerAccountResponse> apiResponse = renewCustomerAccount.RenewCustomerAccount(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, contentType, iDCUSTOMERACCOUNT, iDCUSTOMER, body, xopayHeaders, traceId);            
+            ApiResponse<CustomerAccountResponse> apiResponse = customerAccountApi.RenewCustomerAccount(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, contentType, iDCUSTOMERACCOUNT, iDCUSTOMER, body, xopayHeaders, traceId);            
             customerAccountResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

@@ -35,7 +35,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = fundingAccount.GetInvocationContext().GetApiKey(),
                 Algorithm = fundingAccount.GetInvocationContext().GetAuthScheme()
             };
-            FundingAccountApi replaceFundingAccount = new FundingAccountApi(conf);
+            FundingAccountApi fundingAccountApi = new FundingAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + fundingAccount.GetInvocationContext().GetIdempotentRequestKey());
             var channel = fundingAccount.GetInvocationContext().GetChannel();
             var clientKey = fundingAccount.GetInvocationContext().GetClientKey();
@@ -62,7 +62,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             // Arguments are positional and must follow the parameter order of
             // ReplaceFundingAccount exactly. Swapping two string arguments still compiles but
             // sends wrong values.
-            ApiResponse<Models.FundingAccountResponse> apiResponse = replaceFundingAccount.ReplaceFundingAccount(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, contentType, iDFUNDINGACCOUNT, iDCUSTOMER, body, xopayHeaders, traceId);            
+            ApiResponse<Models.FundingAccountResponse> apiResponse = fundingAccountApi.ReplaceFundingAccount(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, contentType, iDFUNDINGACCOUNT, iDCUSTOMER, body, xopayHeaders, traceId);            
             fundingAccountResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

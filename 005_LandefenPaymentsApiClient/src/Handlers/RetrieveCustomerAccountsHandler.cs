@@ -36,7 +36,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = customerAccounts.GetInvocationContext().GetApiKey(),
                 Algorithm = customerAccounts.GetInvocationContext().GetAuthScheme()
             };
-            CustomerAccountApi retrieveCustomerAccounts = new CustomerAccountApi(conf);
+            CustomerAccountApi customerAccountApi = new CustomerAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + customerAccounts.GetInvocationContext().GetIdempotentRequestKey());
             var channel = customerAccounts.GetInvocationContext().GetChannel();
             var clientKey = customerAccounts.GetInvocationContext().GetClientKey();
@@ -63,7 +63,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             // This call takes no request body; the filters are sent as separate arguments. The
             // order here puts the customer ID before the content type, and it must match the
             // parameter order of RetrieveCustomerAccounts.
-            ApiResponse<CustomerAccountsResponse> apiResponse = retrieveCustomerAccounts.RetrieveCustomerAccounts(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, contentType, xopayHeaders, traceId, pageSize, accountNumber, status);            
+            ApiResponse<CustomerAccountsResponse> apiResponse = customerAccountApi.RetrieveCustomerAccounts(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, contentType, xopayHeaders, traceId, pageSize, accountNumber, status);            
             customerAccountsResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

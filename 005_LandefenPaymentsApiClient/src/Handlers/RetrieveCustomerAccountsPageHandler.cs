@@ -35,7 +35,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = customerAccounts.GetInvocationContext().GetApiKey(),
                 Algorithm = customerAccounts.GetInvocationContext().GetAuthScheme()
             };
-            CustomerAccountApi retrieveCustomerAccounts = new CustomerAccountApi(conf);
+            CustomerAccountApi customerAccountApi = new CustomerAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + customerAccounts.GetInvocationContext().GetIdempotentRequestKey());
             var channel = customerAccounts.GetInvocationContext().GetChannel();
             var clientKey = customerAccounts.GetInvocationContext().GetClientKey();
@@ -61,7 +61,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             var toIndex = customerAccounts.GetToIndex();
             // Unlike the first query, this call sends no content type and no filters. Arguments
             // must follow the parameter order of RetrieveCustomerAccountsPage.
-            ApiResponse<CustomerAccountsResponse> apiResponse = retrieveCustomerAccounts.RetrieveCustomerAccountsPage(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, queryId, xopayHeaders, traceId, pageSize, fromIndex, toIndex);            
+            ApiResponse<CustomerAccountsResponse> apiResponse = customerAccountApi.RetrieveCustomerAccountsPage(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, queryId, xopayHeaders, traceId, pageSize, fromIndex, toIndex);            
             customerAccountsResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

@@ -35,7 +35,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = customers.GetInvocationContext().GetApiKey(),
                 Algorithm = customers.GetInvocationContext().GetAuthScheme()
             };
-            CustomerApi retrieveCustomers = new CustomerApi(conf);
+            CustomerApi customerApi = new CustomerApi(conf);
             log.Info("IdempotentRequestKey ==>> " + customers.GetInvocationContext().GetIdempotentRequestKey());
             var channel = customers.GetInvocationContext().GetChannel();
             var clientKey = customers.GetInvocationContext().GetClientKey();
@@ -62,7 +62,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             // In this call, authorization comes before requestor, which is the reverse of the
             // other handlers. Both are strings, so a swap would still compile. The order must
             // match RetrieveCustomers.
-            ApiResponse<CustomersResponse> apiResponse = retrieveCustomers.RetrieveCustomers(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, authorization, requestor, contentType, xopayHeaders, traceId, pageSize, customerReference, ssn, email, accountNumber);            
+            ApiResponse<CustomersResponse> apiResponse = customerApi.RetrieveCustomers(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, authorization, requestor, contentType, xopayHeaders, traceId, pageSize, customerReference, ssn, email, accountNumber);            
             customersResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

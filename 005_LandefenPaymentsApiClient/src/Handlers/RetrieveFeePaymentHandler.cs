@@ -35,7 +35,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = feePayment.GetInvocationContext().GetApiKey(),
                 Algorithm = feePayment.GetInvocationContext().GetAuthScheme()
             };
-            PaymentApi retrieveFeePayment = new PaymentApi(conf);
+            PaymentApi paymentApi = new PaymentApi(conf);
             log.Info("IdempotentRequestKey ==>> " + feePayment.GetInvocationContext().GetIdempotentRequestKey());
             var channel = feePayment.GetInvocationContext().GetChannel();
             var clientKey = feePayment.GetInvocationContext().GetClientKey();
@@ -57,7 +57,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             var traceId = feePayment.GetInvocationContext().GetTraceId();            
             // This call sends no body and no content type. The fee ID comes before the customer
             // ID, as in the parameter order of RetrieveFeePayment.
-            ApiResponse<PaymentResponse> apiResponse = retrieveFeePayment.RetrieveFeePayment(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDFEE, iDCUSTOMER, xopayHeaders, traceId);            
+            ApiResponse<PaymentResponse> apiResponse = paymentApi.RetrieveFeePayment(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDFEE, iDCUSTOMER, xopayHeaders, traceId);            
             feePaymentResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

@@ -36,7 +36,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = fundingAccounts.GetInvocationContext().GetApiKey(),
                 Algorithm = fundingAccounts.GetInvocationContext().GetAuthScheme()
             };
-            FundingAccountApi retrieveFundingAccounts = new FundingAccountApi(conf);
+            FundingAccountApi fundingAccountApi = new FundingAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + fundingAccounts.GetInvocationContext().GetIdempotentRequestKey());
             var channel = fundingAccounts.GetInvocationContext().GetChannel();
             var clientKey = fundingAccounts.GetInvocationContext().GetClientKey();
@@ -67,7 +67,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             // Arguments are positional and must follow the parameter order of
             // RetrieveFundingAccounts. Several neighbouring string filters would still compile if
             // swapped.
-            ApiResponse<FundingAccountsResponse> apiResponse = retrieveFundingAccounts.RetrieveFundingAccounts(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, contentType, xopayHeaders, traceId, pageSize, accountNumber, status, abaRoutingNumber, accountType, accountSubtype);            
+            ApiResponse<FundingAccountsResponse> apiResponse = fundingAccountApi.RetrieveFundingAccounts(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, contentType, xopayHeaders, traceId, pageSize, accountNumber, status, abaRoutingNumber, accountType, accountSubtype);            
             fundingAccountsResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.

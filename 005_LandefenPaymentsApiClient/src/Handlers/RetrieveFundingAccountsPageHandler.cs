@@ -35,7 +35,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
                 ClientApiKey = fundingAccounts.GetInvocationContext().GetApiKey(),
                 Algorithm = fundingAccounts.GetInvocationContext().GetAuthScheme()
             };
-            FundingAccountApi retrieveFundingAccounts = new FundingAccountApi(conf);
+            FundingAccountApi fundingAccountApi = new FundingAccountApi(conf);
             log.Info("IdempotentRequestKey ==>> " + fundingAccounts.GetInvocationContext().GetIdempotentRequestKey());
             var channel = fundingAccounts.GetInvocationContext().GetChannel();
             var clientKey = fundingAccounts.GetInvocationContext().GetClientKey();
@@ -61,7 +61,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
             var toIndex = fundingAccounts.GetToIndex();
             // This call sends no content type and no filters. Arguments must follow the parameter
             // order of RetrieveFundingAccountsPage.
-            ApiResponse<FundingAccountsResponse> apiResponse = retrieveFundingAccounts.RetrieveFundingAccountsPage(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, queryId, xopayHeaders, traceId, pageSize, fromIndex, toIndex);            
+            ApiResponse<FundingAccountsResponse> apiResponse = fundingAccountApi.RetrieveFundingAccountsPage(channel, clientKey, product, timeStamp, idempotentRequestKey, requestorType, requestor, authorization, iDCUSTOMER, queryId, xopayHeaders, traceId, pageSize, fromIndex, toIndex);            
             fundingAccountsResp = WrapResponse(apiResponse.Data);
             // When the reply gives no wrapper, an empty one is made so the headers and status
             // below can still be attached.
