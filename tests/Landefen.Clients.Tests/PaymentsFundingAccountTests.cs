@@ -35,6 +35,9 @@ namespace Landefen.Clients.Tests
             Assert.Equal(new[] { added.GetId() }, Ids(Accounts(idCustomer, "account_number", "1234567890").Get(Payments.Context(), "false", Payments.EndPoint)));
             var firstPage = Accounts(idCustomer, "page_size", "1").Get(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(new[] { "2", added.GetId() }, new[] { firstPage.GetTotalResultsCount(), Ids(firstPage).Single() });
+            var pages = firstPage.GetEnumerator();
+            Assert.True(pages.MoveNext());
+            Assert.Same(firstPage, pages.Current);
             var nextPage = Accounts(idCustomer, "query_id", firstPage.GetQueryId(), "from_index", "1", "to_index", "1").GetPage(Payments.Context(), "false", Payments.EndPoint);
             Assert.Equal(new[] { other }, Ids(nextPage));
 

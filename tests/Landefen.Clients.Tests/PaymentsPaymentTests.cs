@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Client;
+using Landefen.PaymentsApi.Client.Models;
 using Landefen.PaymentsApi.Client.Wrappers;
 using Xunit;
 using PaymentList = Landefen.PaymentsApi.Client.Wrappers.Payments;
@@ -82,7 +83,7 @@ namespace Landefen.Clients.Tests
         }
 
         [Fact]
-        public void SimplePaymentIsMadeFromTheDetailsItCarries()
+        public async Task SimplePaymentIsMadeFromTheDetailsItCarries()
         {
             var customer = Payments.NewCustomer();
             var made = new SimplePayment().ForClient(Payments.ClientKey).VideChannel(Payments.Channel).CreatedBy("tester", "api")
@@ -96,6 +97,10 @@ namespace Landefen.Clients.Tests
 
             var read = Read(customer.Id, made.Id);
             Assert.Equal(new[] { "42.00", "2030-04-01", "4000056655665556" }, new[] { read.Amount, read.PaymentDate, read.FundingAccount.AccountNumber });
+
+            var sent = await Api().SimplePaymentAsync(Payments.Channel, Payments.ClientKey, "payments", "1700000000", "key-2", "api",
+                new SimplePaymentRequest { Amount = "7.00", PaymentMethod = "card", Customer = new CustomerResponse { Id = customer.Id } });
+            Assert.Equal(new[] { "7.00", "card" }, new[] { sent.Amount, sent.PaymentMethod });
         }
 
         [Fact]

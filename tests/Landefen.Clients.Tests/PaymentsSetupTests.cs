@@ -55,6 +55,9 @@ namespace Landefen.Clients.Tests
             Assert.Equal("25.00", read.GetAmount());
             Assert.Equal("recurring", read.GetPaymentSetupScheduleType());
             Assert.Equal("monthly", read.GetPaymentSchedule().GetPaymentRecurringType());
+            var schedules = read.GetPaymentSchedule().GetEnumerator();
+            Assert.True(schedules.MoveNext());
+            Assert.Equal("monthly", schedules.Current.GetPaymentRecurringType());
             Assert.Equal(account.GetId(), read.GetIdFundingAccount());
 
             var updated = Setup(created.GetId(), customer.Id).WithMemo("rent").Update(Payments.Context(), "false", Payments.EndPoint);

@@ -389,9 +389,9 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 		}
 
 		/// <summary>
-		/// Supports enumeration of FundingAccount in FundingAccounts iteratively
+		/// Yields this page as a one-item sequence; its funding accounts are in List.
 		/// </summary>
-		/// <returns>IEnumerator FundingAccount</returns>
+		/// <returns>IEnumerator FundingAccounts</returns>
 		public new IEnumerator<FundingAccounts> GetEnumerator()
 		{
 			yield return this;
